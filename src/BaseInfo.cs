@@ -276,7 +276,7 @@ namespace CaseRecord
             if (DatabaseHelper.recordDataConn == null)
             {
                 string myDoc = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                string path = myDoc + "\\" + caseName + ".pcs";
+                string path = Path.Combine(myDoc, caseName + ".pcs");
                 // 如果此病例记录已经存在，则提示，询问是否覆盖
                 if (File.Exists(path))
                 {

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CaseRecord;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CaseRecord.Tests
+{
+    /// <summary>
+    /// 测试辅助：程序的主窗口在一个界面线程上运行（整个测试过程只有一个，和程序一样），
+    /// 每个测试先点“新建病例”，再在界面线程上操作页面；模态对话框由计时器按顺序回答。
+    /// </summary>
+    static class Ui
+    {
+        static MainForm form;
+
+        public static void Run(Action<MainForm> body)
+        {
+            if (form == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                    form = new MainForm();
+                    form.Show();
+                    ready.Set();
+                    Application.Run(form);
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            form.Invoke((MethodInvoker)delegate
+            {
+                try
+                {
+                    Click(form, "button_new");
+                    body(form);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            if (error != null)
+            {
+                throw new Exception(error.Message, error);
+            }
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            Control[] found = root.Controls.Find(name, true);
+            Assert.True(found.Length > 0, "找不到控件 " + name);
+            return (T)found[0];
+        }
+
+        public static void Click(Control root, string name)
+        {
+            Control c = Find<Control>(root, name);
+            if (c is Button)
+            {
+                ((Button)c).PerformClick();
+            }
+            else
+            {
+                c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            }
+        }
+
+        /// <summary>
+        /// 执行 act，其间弹出的模态窗口依次交给 answers 处理：
+        /// DialogResult 回答消息框，Action&lt;Form&gt; 操作其他对话框（由它关闭）；answers 用完后消息框按“确定”关闭。
+        /// 返回弹出的消息框的内容。
+        /// </summary>
+        public static List<string> Dialogs(Action act, params object[] answers)
+        {
+            List<string> shown = new List<string>();
+            Queue<object> queue = new Queue<object>(answers);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 30;
+            HashSet<Form> answered = new HashSet<Form>();
+            timer.Tick += delegate
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (modal == null || !answered.Add(modal))
+                {
+                    return;
+                }
+                object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                shown.Add(text != null ? (string)text.GetValue(modal) : modal.GetType().Name);
+                // 在计时器事件之外回答，对话框里再弹出的窗口也能被回答
+                modal.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (answer is DialogResult)
+                    {
+                        string caption = (DialogResult)answer == DialogResult.Cancel ? "Cancel" : "OK";
+                        modal.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick();
+                    }
+                    else
+                    {
+                        ((Action<Form>)answer)(modal);
+                    }
+                });
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// 在 Mono 的文件对话框中选择文件
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                List<Control> all = new List<Control>();
+                Stack<Control> stack = new Stack<Control>(new Control[] { dialog });
+                while (stack.Count > 0)
+                {
+                    Control c = stack.Pop();
+                    all.Add(c);
+                    foreach (Control child in c.Controls)
+                    {
+                        stack.Push(child);
+                    }
+                }
+                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// 打开病例文件读数据
+        /// </summary>
+        public static List<object[]> Query(string path, string sql)
+        {
+            List<object[]> rows = new List<object[]>();
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source = " + path))
+            {
+                conn.Open();
+                using (SQLiteDataReader reader = new SQLiteCommand(sql, conn).ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        object[] row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+                }
+            }
+            return rows;
+        }
+    }
+}
