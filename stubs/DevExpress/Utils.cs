@@ -16,10 +16,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        internal Keys Key { get; private set; }
     }
 
     // 外观：只保存取值；所属控件订阅 Changed，把 WinForms 有的项（字体、颜色）套到底层控件上

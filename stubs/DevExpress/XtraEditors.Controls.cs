@@ -37,8 +37,6 @@ namespace DevExpress.XtraEditors.Controls
             Enabled = enabled;
             this.visible = visible;
             IsLeft = isLeft;
-            Image = image;
-            ToolTip = toolTip;
             Tag = tag;
         }
 
@@ -51,8 +49,6 @@ namespace DevExpress.XtraEditors.Controls
         internal int Width { get; private set; }
         internal bool Enabled { get; private set; }
         internal bool IsLeft { get; private set; }
-        internal Image Image { get; private set; }
-        internal string ToolTip { get; private set; }
 
         internal EditorButton Clone()
         {

@@ -15,13 +15,16 @@ namespace DevExpress.XtraEditors
     // 文字放在内部的 Label 上；AllowHtmlString 时显示去掉标签的文字（<br> 换行），Text 仍返回原串
     public class LabelControl : Control
     {
-        readonly Label label = new Label { Dock = DockStyle.Fill, AutoSize = false, UseMnemonic = false, Padding = Padding.Empty, Margin = Padding.Empty };
+        readonly Label label = new Label { Dock = DockStyle.Fill, AutoSize = false, UseMnemonic = false, Padding = Padding.Empty, Margin = Padding.Empty, BackColor = Color.Transparent };
         string text = "";
         bool allowHtmlString, fitting;
         LabelAutoSizeMode autoSizeMode;
 
         public LabelControl()
         {
+            // 与 DevExpress 的标签一样透明，显示父控件的背景
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            BackColor = Color.Transparent;
             Appearance = new AppearanceObject();
             Appearance.Changed += (s, e) => ApplyAppearance();
             Controls.Add(label);
@@ -155,6 +158,7 @@ namespace DevExpress.XtraEditors
             List.Dock = DockStyle.Fill;
             List.IntegralHeight = false;
             List.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            List.BackColor = SystemColors.Window;
             List.BindingContext = new BindingContext();
             Controls.Add(List);
             List.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, EventArgs.Empty);

@@ -31,6 +31,7 @@ namespace DevExpress.XtraEditors
         {
             // 焦点由 Focus() 转给内部控件；Tab 键直接走到内部控件
             TabStop = false;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties = CreateProperties();
             properties.Changed += (s, e) => ApplyProperties();
         }
@@ -165,6 +166,7 @@ namespace DevExpress.XtraEditors
             Inner = Box;
             Hook(Box);
             Box.TextChanged += BoxTextChanged;
+            Box.SizeChanged += (s, e) => FitHeight();
             Box.Validating += (s, e) =>
             {
                 if (!InPlace)
@@ -176,7 +178,25 @@ namespace DevExpress.XtraEditors
             ApplyProperties();
         }
 
-        public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)PropertiesCore; } }
+        public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)PropertiesCore; } }
+
+        // AutoHeight：单行编辑器的高度随内部控件（它按字体定高）
+        void FitHeight()
+        {
+            if (!InPlace && Properties.AutoHeight && !(this is MemoEdit) && Height != Box.Height)
+            {
+                Height = Box.Height;
+            }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (Box != null)
+            {
+                FitHeight();
+            }
+        }
 
         internal override RepositoryItem CreateProperties()
         {
@@ -660,10 +680,11 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : BaseEdit
     {
-        readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill };
+        readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill, BackColor = Color.Transparent };
 
         public CheckEdit()
         {
+            BackColor = Color.Transparent;
             Inner = box;
             Hook(box);
             box.CheckedChanged += (s, e) =>
@@ -677,7 +698,7 @@ namespace DevExpress.XtraEditors
             Size = new Size(75, 19);
         }
 
-        public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)PropertiesCore; } }
+        public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)PropertiesCore; } }
 
         internal override RepositoryItem CreateProperties()
         {
@@ -715,7 +736,7 @@ namespace DevExpress.XtraEditors
             Size = new Size(100, 96);
         }
 
-        public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)PropertiesCore; } }
+        public RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)PropertiesCore; } }
 
         public event EventHandler ImageChanged;
 
@@ -756,7 +777,7 @@ namespace DevExpress.XtraEditors
             Size = new Size(100, 96);
         }
 
-        public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)PropertiesCore; } }
+        public RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)PropertiesCore; } }
 
         public event EventHandler SelectedIndexChanged;
 

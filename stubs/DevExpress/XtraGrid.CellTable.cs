@@ -377,7 +377,7 @@ namespace DevExpress.XtraGrid
                         TextRenderer.DrawText(g, "×", Font, b.Value, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
                         content = Rectangle.FromLTRB(content.Left, content.Top, Math.Min(content.Right, b.Value.Left - 2), content.Bottom);
                     }
-                    if (linkFont == null || linkFont.FontFamily != font.FontFamily || linkFont.Size != font.Size)
+                    if (linkFont == null || linkFont.Name != font.Name || linkFont.Size != font.Size)
                     {
                         linkFont = new Font(font, FontStyle.Underline);
                     }
@@ -547,9 +547,21 @@ namespace DevExpress.XtraGrid
             base.OnScroll(e);
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Refit();
+        }
+
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             base.OnColumnWidthChanged(e);
+            Refit();
+        }
+
+        // 列宽变了（或刚建好句柄）：稍后按新宽度重算行高、重放编辑器
+        void Refit()
+        {
             if (syncing || fitPending || !IsHandleCreated)
             {
                 return;

@@ -28,7 +28,7 @@ namespace CaseRecord.Tests
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
-                    Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                    Environment.CurrentDirectory = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
                     form = new MainForm();
                     form.Show();
                     ready.Set();
@@ -40,7 +40,7 @@ namespace CaseRecord.Tests
                 ready.WaitOne();
             }
             Exception error = null;
-            form.Invoke((MethodInvoker)delegate
+            IAsyncResult done = form.BeginInvoke((MethodInvoker)delegate
             {
                 try
                 {
@@ -52,10 +52,39 @@ namespace CaseRecord.Tests
                     error = ex;
                 }
             });
-            if (error != null)
+            // 没有被回答的对话框会让测试一直等下去：超时后关掉它们，测试失败
+            List<string> stuck = new List<string>();
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(90)))
             {
-                throw new Exception(error.Message, error);
+                while (!done.IsCompleted)
+                {
+                    form.Invoke((MethodInvoker)delegate
+                    {
+                        Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                        if (modal != null)
+                        {
+                            FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            stuck.Add(text != null ? (string)text.GetValue(modal) : modal.GetType().Name);
+                            modal.Close();
+                        }
+                    });
+                    Thread.Sleep(200);
+                }
             }
+            if (error != null || stuck.Count > 0)
+            {
+                throw new Exception("未回答的对话框：" + string.Join("；", stuck) + " " + error, error);
+            }
+        }
+
+        static readonly System.Resources.ResourceManager resources = new System.Resources.ResourceManager("CaseRecord.Properties.Resources", typeof(MainForm).Assembly);
+
+        /// <summary>
+        /// 程序的资源字符串（提示信息）
+        /// </summary>
+        public static string Res(string name)
+        {
+            return resources.GetString(name);
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -125,6 +154,28 @@ namespace CaseRecord.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+
+        /// <summary>
+        /// 在基本信息页填好必填项并点“确定”，新建病例文件，返回文件路径
+        /// </summary>
+        public static string NewCase(MainForm form, string caseName)
+        {
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), caseName + ".pcs");
+            File.Delete(path);
+            Find<Control>(form, "textEdit_case_name").Text = caseName;
+            Find<Control>(form, "memoEdit_presentation").Text = "发热、咳嗽三天";
+            Find<Control>(form, "memoEdit_keyIssue").Text = "肺炎的诊断";
+            Find<Control>(form, "textEdit_difficulty").Text = "3";
+            Find<Control>(form, "textEdit_author").Text = "张老师";
+            Find<Control>(form, "textEdit_affiliation").Text = "医学院";
+            Find<Control>(form, "textEdit_patient_name").Text = "李四";
+            Find<Control>(form, "textEdit_patient_age").Text = "45";
+            Find<Control>(form, "textEdit_birth").Text = "1980/5/6";
+            Find<Control>(form, "textEdit_complaint").Text = "发热三天";
+            List<string> shown = Dialogs(() => Click(form, "button_ok"));
+            Assert.Equal(new[] { Res("Info_SaveBaseInfoOK") }, shown);
+            return path;
         }
 
         /// <summary>
