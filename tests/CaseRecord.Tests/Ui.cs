@@ -101,10 +101,22 @@ namespace CaseRecord.Tests
             {
                 ((Button)c).PerformClick();
             }
+            else if (c is LinkLabel)
+            {
+                Raise(c, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)c).Links[0]));
+            }
             else
             {
-                c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                Raise(c, "OnClick", EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// 触发控件的事件（如 OnLeave、OnMouseEnter、OnKeyDown），和用户操作一样
+        /// </summary>
+        public static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
         /// <summary>
@@ -196,9 +208,25 @@ namespace CaseRecord.Tests
                         stack.Push(child);
                     }
                 }
+                // 等文件列表的缩略图做完（Mono 在做缩略图时关闭对话框会死锁）
+                for (int i = 0; i < 40; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(25);
+                }
                 all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
             };
+        }
+
+        /// <summary>
+        /// 测试用的文件放在单独的临时目录里
+        /// </summary>
+        public static string TempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "caserecord_tests");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
         }
 
         /// <summary>
