@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -217,6 +218,60 @@ namespace CaseRecord.Tests
                 all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
             };
+        }
+
+        /// <summary>
+        /// 表格（GridControl、TreeList 里的 DataGridView）中按列标题找到的一格
+        /// </summary>
+        static Rectangle CellBox(Control grid, int row, string caption, out DataGridView cells)
+        {
+            cells = grid as DataGridView ?? grid.Controls.OfType<DataGridView>().First();
+            DataGridViewColumn column = cells.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption);
+            Application.DoEvents();
+            Rectangle box = cells.GetCellDisplayRectangle(column.Index, row, false);
+            return box;
+        }
+
+        static void Mouse(DataGridView cells, Point p, int clicks)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0);
+            Raise(cells, "OnMouseDown", e);
+            Raise(cells, "OnMouseUp", e);
+            if (clicks == 2)
+            {
+                Raise(cells, "OnMouseDoubleClick", e);
+            }
+        }
+
+        /// <summary>
+        /// 用鼠标单击表格的一格（链接、勾选框）；fromRight 大于 0 时点在格子右边的按钮上（如删除图片的 ×）
+        /// </summary>
+        public static void ClickCell(Control grid, int row, string caption, int fromRight = 0)
+        {
+            DataGridView cells;
+            Rectangle box = CellBox(grid, row, caption, out cells);
+            Mouse(cells, fromRight > 0 ? new Point(box.Right - fromRight, box.Top + box.Height / 2) : new Point(box.Left + 8, box.Top + box.Height / 2), 1);
+        }
+
+        public static void DoubleClickCell(Control grid, int row, string caption)
+        {
+            DataGridView cells;
+            Rectangle box = CellBox(grid, row, caption, out cells);
+            Mouse(cells, new Point(box.Left + 8, box.Top + box.Height / 2), 2);
+        }
+
+        /// <summary>
+        /// 在表格的一格里打开编辑器（点两下：先选中行，再编辑），由 edit 输入，再点表头关闭编辑器、写回数据
+        /// </summary>
+        public static void EditCell(Control grid, int row, string caption, Action<DevExpress.XtraEditors.BaseEdit> edit)
+        {
+            DataGridView cells;
+            Rectangle box = CellBox(grid, row, caption, out cells);
+            Point p = new Point(box.Left + 8, box.Top + box.Height / 2);
+            Mouse(cells, p, 1);
+            Mouse(cells, p, 1);
+            edit(cells.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().Last());
+            Mouse(cells, new Point(2, 2), 1);
         }
 
         /// <summary>
