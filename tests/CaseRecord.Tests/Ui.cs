@@ -39,6 +39,12 @@ namespace CaseRecord.Tests
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 ready.WaitOne();
+                // 测试结束时关闭主窗口，让界面线程正常退出
+                AppDomain.CurrentDomain.ProcessExit += delegate
+                {
+                    form.Invoke((MethodInvoker)form.Close);
+                    thread.Join();
+                };
             }
             Exception error = null;
             IAsyncResult done = form.BeginInvoke((MethodInvoker)delegate
