@@ -690,6 +690,8 @@ namespace CaseRecord
                             row["medicationDose4"] = nobr_dose[3];
                             row["medicationDose5"] = nobr_dose[4];
                             row["medicationDose6"] = nobr_dose[5];
+                            row["rightUsage"] = rightUsage;
+                            row["rightDose"] = rightDose;
                             break;
                         }
                     }
