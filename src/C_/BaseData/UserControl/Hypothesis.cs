@@ -314,6 +314,7 @@ namespace CaseRecord
         /// </summary>
         public void LoadFileInfo()
         {
+            choosedData.Clear();
 
             // 拟诊表，拟诊依据表
             String sql_hypothesis = "select resultID, score from Hypothesis";
