@@ -97,6 +97,12 @@ namespace CaseRecord
                             break;
                         }
                         row["answer"] = answer;
+                        row["score"] = score;
+                        row["isRight"] = isRight;
+                        if (Convert.ToInt32(row["modifyFlag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                        {
+                            row["modifyFlag"] = ModifyFlag.MODIFY_MODIFY;
+                        }
                         break;
                     }
                 }
@@ -115,7 +121,10 @@ namespace CaseRecord
                     currRow["answer"] = answer;
                     currRow["isRight"] = isRight;
                     currRow["score"] = score;
-                    currRow["modifyFlag"] = ModifyFlag.MODIFY_MODIFY;
+                    if (Convert.ToInt32(currRow["modifyFlag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                    {
+                        currRow["modifyFlag"] = ModifyFlag.MODIFY_MODIFY;
+                    }
                 }
                 toAddMode();
             }
@@ -167,8 +176,9 @@ namespace CaseRecord
                     // 待进行操作
                     delData.Add(Convert.ToInt32(currFocus.GetValue("id")));
                 }
-                foreach (TreeListNode child in currFocus.Nodes)
+                for (int i = 1; i < ids.Count; i++)
                 {
+                    TreeListNode child = treeList_choosed.FindNodeByFieldValue("id", ids[i]);
                     modifyFlag = Convert.ToInt32(child.GetValue("modifyFlag"));
                     if (modifyFlag != Convert.ToInt32(ModifyFlag.MODIFY_ADD))
                     {
