@@ -378,14 +378,14 @@ namespace CaseRecord
                     foreach (int examID in dicData.basisExamList)
                     {
                         cmd4.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd4.Parameters.Add("@examID", DbType.Int32).Value = examID;
+                        cmd4.Parameters.Add("@examId", DbType.Int32).Value = examID;
                         cmd4.ExecuteNonQuery();
                     }
 
                     foreach (int labID in dicData.basisLabList)
                     {
                         cmd5.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd5.Parameters.Add("@labID", DbType.Int32).Value = labID;
+                        cmd5.Parameters.Add("@labId", DbType.Int32).Value = labID;
                         cmd5.ExecuteNonQuery();
                     }
 
