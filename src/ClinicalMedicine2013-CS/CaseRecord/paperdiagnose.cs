@@ -339,7 +339,7 @@ namespace CaseRecord
                     foreach (int labId in tmpData.basisLabList)
                     {
                         insertBasisLabCmd.Parameters.Add("@diagnoseId", DbType.Int32).Value = id;
-                        insertBasisLabCmd.Parameters.Add("@labID", DbType.Int32).Value = labId;
+                        insertBasisLabCmd.Parameters.Add("@labId", DbType.Int32).Value = labId;
                         insertBasisLabCmd.ExecuteNonQuery();
                     }
                     ++id;
