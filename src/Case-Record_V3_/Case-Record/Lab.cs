@@ -523,7 +523,7 @@ namespace CaseRecord
             SQLiteCommand cmdUpdateS = new SQLiteCommand(sql_update_result_score, DatabaseHelper.recordDataConn);
             SQLiteCommand cmdDel = new SQLiteCommand(sql_del, DatabaseHelper.recordDataConn);
 
-            DbTransaction trans = DatabaseHelper.baseDataConn.BeginTransaction();
+            DbTransaction trans = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
                 // 先执行删除操作
