@@ -336,6 +336,10 @@ namespace CaseRecord
                         row["result"] = result;
                         row["score"] = score;
                         row["isRight"] = isRight;
+                        if (Convert.ToInt32(row["flag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                        {
+                            row["flag"] = Convert.ToInt32(ModifyFlag.MODIFY_VALUE);
+                        }
                         break;
                     }
                 }
