@@ -268,6 +268,7 @@ namespace CaseRecord
                 MessageBox.Show(Properties.Resources.Err_GetLabResultUnit, Properties.Resources.ErrTitle);
                 LogHelper.Error(Properties.Resources.Err_GetLabResultUnit, ex);
             }
+            labelControl_Ref.Text = "";
             if (unit.Trim() != "")
             {
                 labelControl_Ref.Text = Properties.Resources.Text_LabResultUnit + unit + ")";
