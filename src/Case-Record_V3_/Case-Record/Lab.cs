@@ -684,6 +684,7 @@ namespace CaseRecord
                     choosedData.Rows.Add(new object[] { itemName, result, score, "删除", 
                         itemId, "", picStr, "", videoStr, ModifyFlag.MODIFY_NONE, isRight});
                 }
+                reader.Close();
             }
             catch (Exception ex)
             {
