@@ -268,6 +268,7 @@ namespace CaseRecord
                 MessageBox.Show(Properties.Resources.Err_GetLabResultUnit, Properties.Resources.ErrTitle);
                 LogHelper.Error(Properties.Resources.Err_GetLabResultUnit, ex);
             }
+            labelControl_Ref.Text = "";
             if (unit.Trim() != "")
             {
                 labelControl_Ref.Text = Properties.Resources.Text_LabResultUnit + unit + ")";
@@ -336,6 +337,10 @@ namespace CaseRecord
                         row["result"] = result;
                         row["score"] = score;
                         row["isRight"] = isRight;
+                        if (Convert.ToInt32(row["flag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                        {
+                            row["flag"] = Convert.ToInt32(ModifyFlag.MODIFY_VALUE);
+                        }
                         break;
                     }
                 }
@@ -523,7 +528,7 @@ namespace CaseRecord
             SQLiteCommand cmdUpdateS = new SQLiteCommand(sql_update_result_score, DatabaseHelper.recordDataConn);
             SQLiteCommand cmdDel = new SQLiteCommand(sql_del, DatabaseHelper.recordDataConn);
 
-            DbTransaction trans = DatabaseHelper.baseDataConn.BeginTransaction();
+            DbTransaction trans = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
                 // 先执行删除操作
@@ -679,6 +684,7 @@ namespace CaseRecord
                     choosedData.Rows.Add(new object[] { itemName, result, score, "删除", 
                         itemId, "", picStr, "", videoStr, ModifyFlag.MODIFY_NONE, isRight});
                 }
+                reader.Close();
             }
             catch (Exception ex)
             {
