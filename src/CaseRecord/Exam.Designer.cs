@@ -469,7 +469,7 @@ namespace CaseRecord
                     MessageBox.Show(CaseRecord.Properties.Resources.Info_NoLabResult, CaseRecord.Properties.Resources.InfoTitle);
                     return;
                 }
-                resultLoad = (-1)+"$$result$$";
+                resultLoad = (-1)+"$$"+resultFormat+"$$";
             }
             else
             {
