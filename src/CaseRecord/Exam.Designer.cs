@@ -782,7 +782,7 @@ namespace CaseRecord
             String deleteInExamRecordSqlStr = "delete from Exam where itemID=@itemId";            
             SQLiteCommand deleteInExamRecordCmd = new SQLiteCommand(deleteInExamRecordSqlStr, DatabaseHelper.recordDataConn);
 
-            System.Data.Common.DbTransaction t = DatabaseHelper.baseDataConn.BeginTransaction();
+            System.Data.Common.DbTransaction t = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
                 foreach (int id in delData)
