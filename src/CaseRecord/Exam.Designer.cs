@@ -584,8 +584,11 @@ namespace CaseRecord
                         if (option == DialogResult.OK)
                         {
                             dr["result"] = result;
+                            dr["resultFormat"] = resultFormat;
                             dr["score"] = intScore;
                             dr["isRight"] = isRight;
+                            if (Convert.ToInt32(dr["flag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                                dr["flag"] = Convert.ToInt32(ModifyFlag.MODIFY_VALUE);
                         }
                         break;
                     }
