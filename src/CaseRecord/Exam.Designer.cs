@@ -505,8 +505,8 @@ namespace CaseRecord
                             if (orderArray[i] - 1 != -1)
                             {
                                 resultFormat += lookUpEditRepositories[orderArray[i] - 1].GetDisplayText(propertyValues[orderArray[i] - 1]);
-                                resultLoad += lookUpEditRepositories[i].GetDisplayText(propertyValues[i]);
                             }
+                            resultLoad += (Array.IndexOf(orderArray, i + 1) != -1) ? lookUpEditRepositories[i].GetDisplayText(propertyValues[i]) : "";
                             if (i < 2)
                             {
                                 resultLoad += "$";
@@ -956,7 +956,7 @@ namespace CaseRecord
                             resultShow += subItemName;
                             resultShow += (subItemName == "") ? "" : "：";
 
-                            resultShow += results[i + 1 + order[0]] + results[i + 1 + order[1]] + results[i + 1 + order[2]];
+                            resultShow += ((order[0] == 0) ? "" : results[i + 1 + order[0]]) + ((order[1] == 0) ? "" : results[i + 1 + order[1]]) + ((order[2] == 0) ? "" : results[i + 1 + order[2]]);
                         }
 
                     }
