@@ -1127,7 +1127,7 @@ namespace CaseRecord
                 clone = new DataView(tbl);//克隆1份数据表
                 DataRow row = view.GetDataRow(view.FocusedRowHandle);
                 clone.RowFilter = "[ER_item_id] = " + row["itemId"].ToString() + " AND [ER_subitem_id] = " + row["subItemId"];
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
             if(view.FocusedColumn.FieldName == "degree" && view.ActiveEditor is LookUpEdit)
             {
@@ -1142,7 +1142,7 @@ namespace CaseRecord
                 DataTable tbl = (DataTable)edit.Properties.DataSource;
                 clone = new DataView(tbl);//克隆1份数据表
                 clone.RowFilter = "[ERD_result_id] = " + (row["result"] is DBNull ? "-1" : row["result"].ToString());
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
             if (view.FocusedColumn.FieldName == "part" && view.ActiveEditor is LookUpEdit)
             {
@@ -1157,7 +1157,7 @@ namespace CaseRecord
                 DataTable tbl = (DataTable)edit.Properties.DataSource;
                 clone = new DataView(tbl);                              
                 clone.RowFilter = "[ERP_result_id] = " + (row["result"] is DBNull ? "-1" : row["result"].ToString());
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
 
         }
