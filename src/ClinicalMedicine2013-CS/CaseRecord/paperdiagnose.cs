@@ -332,14 +332,14 @@ namespace CaseRecord
                     foreach (int examId in tmpData.basisExamList)
                     {
                         insertBasisExamCmd.Parameters.Add("@diagnoseId", DbType.Int32).Value = id;
-                        insertBasisExamCmd.Parameters.Add("@examID", DbType.Int32).Value = examId;
+                        insertBasisExamCmd.Parameters.Add("@examId", DbType.Int32).Value = examId;
                         insertBasisExamCmd.ExecuteNonQuery();
                     }
 
                     foreach (int labId in tmpData.basisLabList)
                     {
                         insertBasisLabCmd.Parameters.Add("@diagnoseId", DbType.Int32).Value = id;
-                        insertBasisLabCmd.Parameters.Add("@labID", DbType.Int32).Value = labId;
+                        insertBasisLabCmd.Parameters.Add("@labId", DbType.Int32).Value = labId;
                         insertBasisLabCmd.ExecuteNonQuery();
                     }
                     ++id;
