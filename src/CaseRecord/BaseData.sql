@@ -284,6 +284,16 @@ INSERT INTO ExamResultPart (ERP_id, ERP_name, ERP_result_id) VALUES (10, '上腹
 INSERT INTO ExamResultPart (ERP_id, ERP_name, ERP_result_id) VALUES (11, '麦氏点', 21);
 INSERT INTO ExamResultPart (ERP_id, ERP_name, ERP_result_id) VALUES (12, '全腹', 22);
 
+-- 下肢水肿：组合方式 130（症状+部位，0 不在末位），子项足背也用 130；结果不是“无水肿”时列出子项
+INSERT INTO ExamCatagory2 (EC2_id, EC2_name, EC2_ec1_id) VALUES (7, '四肢', 2);
+INSERT INTO ExamItem (EI_id, EI_name, EI_ec2_id, EI_result_combination, EI_check_subItem, EI_regular_result) VALUES (8, '下肢水肿', 7, 130, 0, '无水肿');
+INSERT INTO ExamSubItem (ESI_id, ESI_name, ESI_item_id, ESI_result_combination) VALUES (5, '足背', 8, 130);
+INSERT INTO ExamResult (ER_id, ER_result, ER_item_id, ER_subItem_id) VALUES (28, '无水肿', 8, -1);
+INSERT INTO ExamResult (ER_id, ER_result, ER_item_id, ER_subItem_id) VALUES (29, '凹陷性水肿', 8, -1);
+INSERT INTO ExamResult (ER_id, ER_result, ER_item_id, ER_subItem_id) VALUES (30, '足背肿胀', 8, 5);
+INSERT INTO ExamResultPart (ERP_id, ERP_name, ERP_result_id) VALUES (13, '双下肢', 29);
+INSERT INTO ExamResultPart (ERP_id, ERP_name, ERP_result_id) VALUES (14, '左足', 30);
+
 -- 辅助检查
 INSERT INTO LabCatagory1 (LC1_id, LC1_name) VALUES (1, '实验室检查');
 INSERT INTO LabCatagory1 (LC1_id, LC1_name) VALUES (2, '影像学检查');
