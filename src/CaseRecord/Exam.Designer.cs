@@ -469,7 +469,7 @@ namespace CaseRecord
                     MessageBox.Show(CaseRecord.Properties.Resources.Info_NoLabResult, CaseRecord.Properties.Resources.InfoTitle);
                     return;
                 }
-                resultLoad = (-1)+"$$result$$";
+                resultLoad = (-1)+"$$"+resultFormat+"$$";
             }
             else
             {
@@ -505,8 +505,8 @@ namespace CaseRecord
                             if (orderArray[i] - 1 != -1)
                             {
                                 resultFormat += lookUpEditRepositories[orderArray[i] - 1].GetDisplayText(propertyValues[orderArray[i] - 1]);
-                                resultLoad += lookUpEditRepositories[i].GetDisplayText(propertyValues[i]);
                             }
+                            resultLoad += (Array.IndexOf(orderArray, i + 1) != -1) ? lookUpEditRepositories[i].GetDisplayText(propertyValues[i]) : "";
                             if (i < 2)
                             {
                                 resultLoad += "$";
@@ -584,8 +584,11 @@ namespace CaseRecord
                         if (option == DialogResult.OK)
                         {
                             dr["result"] = result;
+                            dr["resultFormat"] = resultFormat;
                             dr["score"] = intScore;
                             dr["isRight"] = isRight;
+                            if (Convert.ToInt32(dr["flag"]) == Convert.ToInt32(ModifyFlag.MODIFY_NONE))
+                                dr["flag"] = Convert.ToInt32(ModifyFlag.MODIFY_VALUE);
                         }
                         break;
                     }
@@ -782,7 +785,7 @@ namespace CaseRecord
             String deleteInExamRecordSqlStr = "delete from Exam where itemID=@itemId";            
             SQLiteCommand deleteInExamRecordCmd = new SQLiteCommand(deleteInExamRecordSqlStr, DatabaseHelper.recordDataConn);
 
-            System.Data.Common.DbTransaction t = DatabaseHelper.baseDataConn.BeginTransaction();
+            System.Data.Common.DbTransaction t = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
                 foreach (int id in delData)
@@ -953,7 +956,7 @@ namespace CaseRecord
                             resultShow += subItemName;
                             resultShow += (subItemName == "") ? "" : "：";
 
-                            resultShow += results[i + 1 + order[0]] + results[i + 1 + order[1]] + results[i + 1 + order[2]];
+                            resultShow += ((order[0] == 0) ? "" : results[i + 1 + order[0]]) + ((order[1] == 0) ? "" : results[i + 1 + order[1]]) + ((order[2] == 0) ? "" : results[i + 1 + order[2]]);
                         }
 
                     }
@@ -1124,7 +1127,7 @@ namespace CaseRecord
                 clone = new DataView(tbl);//克隆1份数据表
                 DataRow row = view.GetDataRow(view.FocusedRowHandle);
                 clone.RowFilter = "[ER_item_id] = " + row["itemId"].ToString() + " AND [ER_subitem_id] = " + row["subItemId"];
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
             if(view.FocusedColumn.FieldName == "degree" && view.ActiveEditor is LookUpEdit)
             {
@@ -1139,7 +1142,7 @@ namespace CaseRecord
                 DataTable tbl = (DataTable)edit.Properties.DataSource;
                 clone = new DataView(tbl);//克隆1份数据表
                 clone.RowFilter = "[ERD_result_id] = " + (row["result"] is DBNull ? "-1" : row["result"].ToString());
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
             if (view.FocusedColumn.FieldName == "part" && view.ActiveEditor is LookUpEdit)
             {
@@ -1154,7 +1157,7 @@ namespace CaseRecord
                 DataTable tbl = (DataTable)edit.Properties.DataSource;
                 clone = new DataView(tbl);                              
                 clone.RowFilter = "[ERP_result_id] = " + (row["result"] is DBNull ? "-1" : row["result"].ToString());
-                edit.Properties.DataSource = new System.Windows.Forms.BindingSource(clone, "");
+                edit.Properties.DataSource = clone;
             }
 
         }
