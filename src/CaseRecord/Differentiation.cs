@@ -518,7 +518,17 @@ namespace CaseRecord
             this.textEdit_score.Text = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "score"));
 
             int dataIndex = Convert.ToInt32(gridView_choosed.GetRowCellValue(currRow, "dataIndex"));
-            currDifferentiationData = differentiationDataDict[dataIndex];
+            // 在副本上修改，放弃修改时原来的数据不变
+            DifferentiationData stored = differentiationDataDict[dataIndex];
+            currDifferentiationData = new DifferentiationData();
+            currDifferentiationData.majorList.AddRange(stored.majorList);
+            currDifferentiationData.minorList.AddRange(stored.minorList);
+            currDifferentiationData.complicationList.AddRange(stored.complicationList);
+            currDifferentiationData.resultString = stored.resultString;
+            currDifferentiationData.basisInterviewList.AddRange(stored.basisInterviewList);
+            currDifferentiationData.basisExamList.AddRange(stored.basisExamList);
+            currDifferentiationData.basisLabList.AddRange(stored.basisLabList);
+            currDifferentiationData.basisString = stored.basisString;
 
             radioGroup_type.SelectedIndex = 0;
             ResetDifferentiationCheckList();

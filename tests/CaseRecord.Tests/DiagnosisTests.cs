@@ -148,6 +148,10 @@ namespace CaseRecord.Tests
 
                 Ui.DoubleClickCell(grid, 1, "分值");
                 Assert.True(Ui.Find<Button>(p, "button_abandon").Visible);
+                Tick(p, "急性胰腺炎", true);
+                Ui.Click(p, "button_abandon");
+                Ui.DoubleClickCell(grid, 1, "分值");
+                Assert.Equal(new[] { "急性阑尾炎" }, Names(Ui.Find<CheckedListBoxControl>(p, "checkedListBoxControl_result"), true));
                 Ui.Click(p, "button_abandon");
                 Assert.Equal("添加", Ui.Find<Button>(p, "button_add").Text);
                 Assert.False(Ui.Find<Button>(p, "button_abandon").Visible);

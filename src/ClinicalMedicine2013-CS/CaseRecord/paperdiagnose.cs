@@ -476,7 +476,17 @@ namespace CaseRecord
             textEdit_score.Text = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "score"));
 
             int dataIndex = Convert.ToInt32(gridView_choosed.GetRowCellValue(currRow, "dataIndex"));
-            currDiagnoseData = diagnoseDataDict[dataIndex];
+            // 在副本上修改，放弃修改时原来的数据不变
+            DiagnoseData stored = diagnoseDataDict[dataIndex];
+            currDiagnoseData = new DiagnoseData();
+            currDiagnoseData.majorList.AddRange(stored.majorList);
+            currDiagnoseData.minorList.AddRange(stored.minorList);
+            currDiagnoseData.complicationList.AddRange(stored.complicationList);
+            currDiagnoseData.resultString = stored.resultString;
+            currDiagnoseData.basisInterviewList.AddRange(stored.basisInterviewList);
+            currDiagnoseData.basisExamList.AddRange(stored.basisExamList);
+            currDiagnoseData.basisLabList.AddRange(stored.basisLabList);
+            currDiagnoseData.basisString = stored.basisString;
 
             radioGroup_type.SelectedIndex = 0;   //显示主要诊断
             ResetDiagnoseCheckList();
