@@ -304,21 +304,6 @@ namespace CaseRecord.Tests
             });
         }
 
-        // 在诊断或鉴别诊断页加一条以第 examRow 个已保存的检查为依据的诊断
-        static void Cite(MainForm form, string pageButton, string pageName, int examRow)
-        {
-            Ui.Click(form, pageButton);
-            Control page = Ui.Find<Control>(form, pageName);
-            Ui.Find<CheckedListBoxControl>(page, "checkedListBoxControl_result").SetItemChecked(0, true);
-            Ui.Find<Control>(page, "textEdit_score").Text = "10";
-            Action<Form> basis = dlg =>
-            {
-                Ui.ClickCell(Ui.Find<Control>(dlg, "gridControl_exam"), examRow, "诊断依据");
-                Ui.Find<Button>(dlg, "button_ok").PerformClick();
-            };
-            Assert.Equal(new[] { "DiagnosticBasisForm" }, Ui.Dialogs(() => Ui.Click(page, "button_add"), basis));
-        }
-
         [Fact]
         public void DeleteIsRefusedWhileADiagnosisOrDifferentiationCitesTheItem()
         {
@@ -330,11 +315,10 @@ namespace CaseRecord.Tests
                 AddSimple(page, 1, 2, 3, "嗜睡", "2");
                 AddSimple(page, 1, 1, 2, "血压升高", "3");
                 Save(page);
-                Cite(form, "button_diagnosis", "Diagnosis", 0);
-                Assert.Equal(new[] { Ui.Res("Info_SaveDiagnoseOK") }, Ui.Dialogs(() => Ui.Click(Ui.Find<Control>(form, "Diagnosis"), "button_ok")));
+                Ui.Cite(form, "Diagnosis", "gridControl_exam", 0);
 
                 page = Reopen(form, path);
-                Cite(form, "button_differentiation", "Differentiation", 1);
+                Ui.Cite(form, "Differentiation", "gridControl_exam", 1);
                 page = Page(form);
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");
                 Assert.Equal(new[] { Ui.Res("Info_ExamUsedInDiagnose") }, Ui.Dialogs(() => Ui.ClickCell(grid, 0, " ")));

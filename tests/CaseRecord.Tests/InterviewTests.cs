@@ -164,8 +164,8 @@ namespace CaseRecord.Tests
                 }
                 Drag(Tree(page), "B", "A");
                 Save(page);
-                Cite(form, "button_diagnosis", "Diagnosis", "B", "Info_SaveDiagnoseOK");
-                Cite(form, "button_differentiation", "Differentiation", "C", "Info_SaveDifferentiationOK");
+                Ui.Cite(form, "Diagnosis", "gridControl_interview", 1);
+                Ui.Cite(form, "Differentiation", "gridControl_interview", 2);
                 Assert.Equal("1", Single(path, "select group_concat(interviewId) from DiagnoseBasisInterview"));
                 Assert.Equal("2", Single(path, "select group_concat(interviewId) from DifferentiationBasisInterview"));
                 for (int pass = 0; pass < 2; pass++)
@@ -296,26 +296,6 @@ namespace CaseRecord.Tests
             }
             Ui.Raise(cells, "OnDragDrop", e);
             return true;
-        }
-
-        /// <summary>
-        /// 在诊断（或鉴别诊断）页添加一条以某问诊问题为依据的诊断并保存
-        /// </summary>
-        static void Cite(MainForm form, string button, string pageName, string question, string saved)
-        {
-            Ui.Click(form, button);
-            Control page = Ui.Find<Control>(form, pageName);
-            Ui.Find<CheckedListBoxControl>(page, "checkedListBoxControl_result").SetItemChecked(0, true);
-            Ui.Find<Control>(page, "textEdit_score").Text = "5";
-            Action<Form> basis = dialog =>
-            {
-                GridControl grid = Ui.Find<GridControl>(dialog, "gridControl_interview");
-                int row = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => (string)r["question"] == question);
-                Ui.ClickCell(grid, row, "诊断依据");
-                Ui.Click(dialog, "button_ok");
-            };
-            Assert.Equal(new[] { "DiagnosticBasisForm" }, Ui.Dialogs(() => Ui.Click(page, "button_add"), basis));
-            Assert.Equal(new[] { Ui.Res(saved) }, Ui.Dialogs(() => Ui.Click(page, "button_ok")));
         }
     }
 }

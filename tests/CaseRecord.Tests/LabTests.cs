@@ -257,12 +257,12 @@ namespace CaseRecord.Tests
                 Add(page, 1, 1, 3, "140", "2", false);
                 Add(page, 1, 2, 8, "80", "3", true);
                 Save(page);
-                AddCitingEntry(form, "Diagnosis", "button_diagnosis", 0);
+                Ui.Cite(form, "Diagnosis", "gridControl_lab", 0);
                 Assert.Equal(Convert.ToInt32(Ui.Query(path, "select id from Lab where itemID = 1")[0][0]), Convert.ToInt32(Ui.Query(path, "select labId from DiagnoseBasisLab").Single()[0]));
 
                 // 诊断已保存；重新打开后在鉴别诊断页引用 C反应蛋白
                 Reopen(form, path);
-                AddCitingEntry(form, "Differentiation", "button_differentiation", 2);
+                Ui.Cite(form, "Differentiation", "gridControl_lab", 2);
                 page = ShowLab(form);
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");
                 Assert.Equal(new[] { Ui.Res("Info_LabUsedInDiagnose") }, Ui.Dialogs(() => Ui.ClickCell(grid, 0, " ")));
@@ -274,26 +274,6 @@ namespace CaseRecord.Tests
                 Save(page);
                 Assert.Equal(new object[] { 1, 8 }, Rows(path).Select(r => r[1]));
             });
-        }
-
-        /// <summary>
-        /// 在诊断（或鉴别诊断）页勾选一个诊断，在诊断依据对话框里勾选第 labRow 个辅助检查并添加；诊断页还保存
-        /// </summary>
-        static void AddCitingEntry(MainForm form, string pageName, string button, int labRow)
-        {
-            Ui.Click(form, button);
-            Control page = Ui.Find<Control>(form, pageName);
-            Ui.Find<CheckedListBoxControl>(page, "checkedListBoxControl_result").SetItemChecked(0, true);
-            Ui.Find<Control>(page, "textEdit_score").Text = "10";
-            Ui.Dialogs(() => Ui.Click(page, "button_add"), (Action<Form>)(f =>
-            {
-                Ui.ClickCell(Ui.Find<Control>(f, "gridControl_lab"), labRow, "诊断依据");
-                Ui.Click(f, "button_ok");
-            }));
-            if (pageName == "Diagnosis")
-            {
-                Assert.Equal(new[] { Ui.Res("Info_SaveDiagnoseOK") }, Ui.Dialogs(() => Ui.Click(page, "button_ok")));
-            }
         }
 
         [Fact]

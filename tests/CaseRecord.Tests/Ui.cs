@@ -198,6 +198,24 @@ namespace CaseRecord.Tests
         }
 
         /// <summary>
+        /// 在诊断（或鉴别诊断）页勾选第一个诊断，以诊断依据对话框中 basisGrid 的第 row 行为依据添加，并保存该页
+        /// </summary>
+        public static void Cite(MainForm form, string pageName, string basisGrid, int row)
+        {
+            Click(form, "button_" + pageName.ToLower());
+            Control page = Find<Control>(form, pageName);
+            Find<DevExpress.XtraEditors.CheckedListBoxControl>(page, "checkedListBoxControl_result").SetItemChecked(0, true);
+            Find<Control>(page, "textEdit_score").Text = "10";
+            Action<Form> basis = dialog =>
+            {
+                ClickCell(Find<Control>(dialog, basisGrid), row, "诊断依据");
+                Click(dialog, "button_ok");
+            };
+            Assert.Equal(new[] { "DiagnosticBasisForm" }, Dialogs(() => Click(page, "button_add"), basis));
+            Assert.Equal(new[] { Res(pageName == "Diagnosis" ? "Info_SaveDiagnoseOK" : "Info_SaveDifferentiationOK") }, Dialogs(() => Click(page, "button_ok")));
+        }
+
+        /// <summary>
         /// 在 Mono 的文件对话框中选择文件
         /// </summary>
         public static Action<Form> ChooseFile(string path)
