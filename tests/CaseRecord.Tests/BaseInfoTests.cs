@@ -97,16 +97,8 @@ namespace CaseRecord.Tests
         [Fact]
         public void PhotoIsCheckedForSizeSavedAndShownAgain()
         {
-            string small = Ui.TempFile("small.png");
-            string large = Ui.TempFile("large.bmp");
-            using (Bitmap bmp = new Bitmap(30, 40))
-            {
-                bmp.Save(small, ImageFormat.Png);
-            }
-            using (Bitmap bmp = new Bitmap(300, 300))
-            {
-                bmp.Save(large, ImageFormat.Bmp);
-            }
+            string small = Ui.Picture("small.png", 30, 40);
+            string large = Ui.Picture("large.bmp", 300, 300);
             Ui.Run(form =>
             {
                 string path = Ui.NewCase(form, "基本信息照片");

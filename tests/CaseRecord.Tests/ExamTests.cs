@@ -258,12 +258,8 @@ namespace CaseRecord.Tests
         [Fact]
         public void PicturesAndVideosAreAddedShownRemovedAndSaved()
         {
-            string picture = Ui.TempFile("exam_pic.png");
+            string picture = Ui.Picture("exam_pic.png", 20, 10);
             string video = Ui.TempFile("exam_video.flv");
-            using (Bitmap bmp = new Bitmap(20, 10))
-            {
-                bmp.Save(picture, ImageFormat.Png);
-            }
             File.WriteAllBytes(video, new byte[] { 70, 76, 86, 1, 5 });
             Ui.Run(form =>
             {
@@ -335,13 +331,9 @@ namespace CaseRecord.Tests
         [Fact]
         public void AFailedSaveLeavesTheCaseFileAsItWas()
         {
-            string picture = Ui.TempFile("exam_gone.png");
+            string picture = Ui.Picture("exam_gone.png", 8, 8);
             Ui.Run(form =>
             {
-                using (Bitmap bmp = new Bitmap(8, 8))
-                {
-                    bmp.Save(picture, ImageFormat.Png);
-                }
                 string path = Ui.NewCase(form, "体格检查保存失败");
                 Control page = Page(form);
                 AddSimple(page, 1, 1, 1, "发热", "5");

@@ -184,11 +184,7 @@ namespace CaseRecord.Tests
         [Fact]
         public void PictureAndVideoAreAddedShownAndRemoved()
         {
-            string pic = Ui.TempFile("lab_media.png");
-            using (Bitmap bmp = new Bitmap(24, 16))
-            {
-                bmp.Save(pic, ImageFormat.Png);
-            }
+            string pic = Ui.Picture("lab_media.png", 24, 16);
             string video = Ui.TempFile("lab_media.flv");
             File.WriteAllBytes(video, new byte[] { 70, 76, 86, 1, 5 });
             Ui.Run(form =>
@@ -279,11 +275,7 @@ namespace CaseRecord.Tests
         [Fact]
         public void ASaveThatFailsPartWayStoresNothingAndTheNextSaveStoresEachRowOnce()
         {
-            string pic = Ui.TempFile("lab_gone.png");
-            using (Bitmap bmp = new Bitmap(8, 8))
-            {
-                bmp.Save(pic, ImageFormat.Png);
-            }
+            string pic = Ui.Picture("lab_gone.png", 8, 8);
             Ui.Run(form =>
             {
                 string path = Ui.NewCase(form, "辅助检查保存失败");

@@ -309,6 +309,19 @@ namespace CaseRecord.Tests
         }
 
         /// <summary>
+        /// 在测试目录里做一张图片（扩展名为 .bmp 时存为 BMP，否则为 PNG），返回路径
+        /// </summary>
+        public static string Picture(string name, int width, int height)
+        {
+            string path = TempFile(name);
+            using (Bitmap bmp = new Bitmap(width, height))
+            {
+                bmp.Save(path, name.EndsWith(".bmp") ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        /// <summary>
         /// 打开病例文件读数据
         /// </summary>
         public static List<object[]> Query(string path, string sql)

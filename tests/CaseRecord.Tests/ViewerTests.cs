@@ -28,11 +28,7 @@ namespace CaseRecord.Tests
         [Fact]
         public void ThePictureOfAReopenedCaseIsShownFromTheCaseFile()
         {
-            string pic = Ui.TempFile("viewer_picture.png");
-            using (Bitmap bmp = new Bitmap(37, 21))
-            {
-                bmp.Save(pic, ImageFormat.Png);
-            }
+            string pic = Ui.Picture("viewer_picture.png", 37, 21);
             Ui.Run(form =>
             {
                 Control grid = AddSaveAndReopen(form, "辅助检查看图片", "图片", pic);
