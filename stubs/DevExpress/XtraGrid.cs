@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -189,12 +190,38 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        void Changed()
+        internal virtual void Changed()
         {
             if (View != null)
             {
                 View.ColumnsChanged();
             }
+        }
+
+        // 可见列按 VisibleIndex 排序（相同时保持原顺序），生成单元格表的列；网格和树共用
+        internal static List<CellColumn> ToCells(IEnumerable<GridColumn> columns)
+        {
+            List<GridColumn> shown = new List<GridColumn>();
+            foreach (GridColumn c in columns)
+            {
+                if (c.Visible)
+                {
+                    shown.Add(c);
+                }
+            }
+            List<GridColumn> order = new List<GridColumn>(shown);
+            shown.Sort((a, b) => a.VisibleIndex != b.VisibleIndex ? a.VisibleIndex.CompareTo(b.VisibleIndex) : order.IndexOf(a).CompareTo(order.IndexOf(b)));
+            List<CellColumn> cols = new List<CellColumn>();
+            foreach (GridColumn c in shown)
+            {
+                cols.Add(new CellColumn
+                {
+                    Column = c, Field = c.FieldName, Caption = c.Caption, Width = c.Width, Edit = c.ColumnEdit,
+                    AllowEdit = c.OptionsColumn.AllowEdit, ReadOnly = c.OptionsColumn.ReadOnly,
+                    Header = c.AppearanceHeader, Cell = c.AppearanceCell
+                });
+            }
+            return cols;
         }
     }
 
@@ -514,27 +541,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (columnsDirty)
             {
                 columnsDirty = false;
-                List<GridColumn> shown = new List<GridColumn>();
-                foreach (GridColumn c in Columns)
-                {
-                    if (c.Visible)
-                    {
-                        shown.Add(c);
-                    }
-                }
-                List<GridColumn> order = new List<GridColumn>(shown);
-                shown.Sort((a, b) => a.VisibleIndex != b.VisibleIndex ? a.VisibleIndex.CompareTo(b.VisibleIndex) : order.IndexOf(a).CompareTo(order.IndexOf(b)));
-                List<CellColumn> cols = new List<CellColumn>();
-                foreach (GridColumn c in shown)
-                {
-                    cols.Add(new CellColumn
-                    {
-                        Column = c, Field = c.FieldName, Caption = c.Caption, Width = c.Width, Edit = c.ColumnEdit,
-                        AllowEdit = c.OptionsColumn.AllowEdit, ReadOnly = c.OptionsColumn.ReadOnly,
-                        Header = c.AppearanceHeader, Cell = c.AppearanceCell
-                    });
-                }
-                t.SetColumns(cols);
+                t.SetColumns(GridColumn.ToCells(Columns.Cast<GridColumn>()));
             }
             t.Data.Clear();
             if (data != null)

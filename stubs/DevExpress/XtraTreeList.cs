@@ -13,6 +13,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -257,19 +258,7 @@ namespace DevExpress.XtraTreeList
             if (columnsDirty)
             {
                 columnsDirty = false;
-                List<TreeListColumn> visible = Columns.List.FindAll(c => c.Visible);
-                List<TreeListColumn> order = new List<TreeListColumn>(visible);
-                visible.Sort((a, b) => a.VisibleIndex != b.VisibleIndex ? a.VisibleIndex.CompareTo(b.VisibleIndex) : order.IndexOf(a).CompareTo(order.IndexOf(b)));
-                List<CellColumn> cols = new List<CellColumn>();
-                foreach (TreeListColumn c in visible)
-                {
-                    cols.Add(new CellColumn
-                    {
-                        Column = c, Field = c.FieldName, Caption = c.Caption, Width = c.Width, Edit = c.ColumnEdit,
-                        AllowEdit = c.OptionsColumn.AllowEdit, ReadOnly = c.OptionsColumn.ReadOnly, Header = c.AppearanceHeader
-                    });
-                }
-                Cells.SetColumns(cols);
+                Cells.SetColumns(GridColumn.ToCells(Columns.List));
             }
             Dictionary<DataRow, TreeListNode> old = new Dictionary<DataRow, TreeListNode>(nodeOf);
             nodeOf.Clear();
@@ -517,85 +506,18 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListColumn : Component
+    // 树的列：与网格的列相同，只是列变了时通知所属的树
+    public class TreeListColumn : GridColumn
     {
         internal TreeList Tree;
-        string caption = "", fieldName = "";
-        bool visible;
-        int visibleIndex = -1, width = 75;
-        RepositoryItem columnEdit;
 
-        public TreeListColumn()
-        {
-            AppearanceHeader = new AppearanceObject();
-            AppearanceHeader.Changed += (s, e) => Changed();
-            OptionsColumn = new TreeListOptionsColumn(Changed);
-            OptionsFilter = new TreeListOptionsColumnFilter();
-        }
-
-        public AppearanceObject AppearanceHeader { get; private set; }
-        public TreeListOptionsColumn OptionsColumn { get; private set; }
-        public TreeListOptionsColumnFilter OptionsFilter { get; private set; }
-        public string Name { get; set; }
-
-        public string Caption { get { return caption; } set { caption = value ?? ""; Changed(); } }
-        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
-        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
-        public int Width { get { return width; } set { width = value; Changed(); } }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set
-            {
-                visible = value;
-                if (value && visibleIndex < 0)
-                {
-                    visibleIndex = int.MaxValue;
-                }
-                Changed();
-            }
-        }
-
-        public int VisibleIndex
-        {
-            get { return visible ? visibleIndex : -1; }
-            set
-            {
-                visibleIndex = value;
-                visible = value >= 0;
-                Changed();
-            }
-        }
-
-        void Changed()
+        internal override void Changed()
         {
             if (Tree != null)
             {
                 Tree.ColumnsChanged();
             }
         }
-    }
-
-    public class TreeListOptionsColumn
-    {
-        readonly Action changed;
-        bool allowEdit = true, readOnly;
-
-        internal TreeListOptionsColumn(Action changed)
-        {
-            this.changed = changed;
-        }
-
-        public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; changed(); } }
-        public bool ReadOnly { get { return readOnly; } set { readOnly = value; changed(); } }
-    }
-
-    // 过滤选项：只保存取值
-    public class TreeListOptionsColumnFilter
-    {
-        public bool AllowAutoFilter { get; set; }
-        public bool AllowFilter { get; set; }
     }
 
     public class TreeListColumnCollection : IEnumerable
