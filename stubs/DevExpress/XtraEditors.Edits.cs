@@ -615,69 +615,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    // RepositoryItemHyperLinkEdit 的单元格编辑器：LinkLabel 显示值，单击引发 Click，SingleClick 时再引发 OpenLink
-    internal class HyperLinkEditor : ButtonEdit
-    {
-        public HyperLinkEditor()
-        {
-            LinkLabel link = (LinkLabel)Box;
-            link.TextAlign = ContentAlignment.MiddleLeft;
-            link.Click += (s, e) =>
-            {
-                OnClick(e);
-                Properties.RaiseClick(this, e);
-            };
-            link.LinkClicked += (s, e) =>
-            {
-                if (Properties.SingleClick)
-                {
-                    // Handled 与否都不把文字当网址去打开
-                    Properties.RaiseOpenLink(this, new OpenLinkEventArgs(EditValue));
-                }
-            };
-        }
-
-        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)PropertiesCore; } }
-
-        internal override RepositoryItem CreateProperties()
-        {
-            return new RepositoryItemHyperLinkEdit();
-        }
-
-        internal override Control CreateBox()
-        {
-            return new LinkLabel();
-        }
-
-        internal override void OnUserText()
-        {
-        }
-    }
-
-    // RepositoryItemRichTextEdit 的单元格编辑器：只读多行文本，Html 格式显示为可读文字
-    internal class RichTextEditor : BaseEdit
-    {
-        readonly TextBox box = new TextBox { Multiline = true, ReadOnly = true, WordWrap = true, Dock = DockStyle.Fill };
-
-        public RichTextEditor()
-        {
-            Inner = box;
-            Hook(box);
-        }
-
-        public RepositoryItemRichTextEdit Properties { get { return (RepositoryItemRichTextEdit)PropertiesCore; } }
-
-        internal override RepositoryItem CreateProperties()
-        {
-            return new RepositoryItemRichTextEdit();
-        }
-
-        internal override void ShowEditValue()
-        {
-            box.Text = Properties.GetDisplayText(EditValue).Replace("\r\n", "\n").Replace("\n", "\r\n");
-        }
-    }
-
     public class CheckEdit : BaseEdit
     {
         readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill, BackColor = Color.Transparent };
@@ -805,7 +742,7 @@ namespace DevExpress.XtraEditors
                     {
                         if (!Properties.ReadOnly)
                         {
-                            SetSelectedIndex((int)((RadioButton)s).Tag, true);
+                            SetSelectedIndex((int)((RadioButton)s).Tag);
                         }
                     };
                     Hook(r);
@@ -844,10 +781,10 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get { return selectedIndex; }
-            set { SetSelectedIndex(value, !InPlace); }
+            set { SetSelectedIndex(value); }
         }
 
-        void SetSelectedIndex(int index, bool raise)
+        void SetSelectedIndex(int index)
         {
             if (index < -1 || index >= radios.Count || index == selectedIndex)
             {
@@ -858,16 +795,8 @@ namespace DevExpress.XtraEditors
             {
                 radios[i].Checked = i == index;
             }
-            object value = index < 0 ? null : Properties.Items[index].Value;
-            if (raise)
-            {
-                SetEditValueByUser(value);
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            }
-            else
-            {
-                SetEditValueSilently(value);
-            }
+            SetEditValueByUser(index < 0 ? null : Properties.Items[index].Value);
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal override void ShowEditValue()
@@ -876,11 +805,11 @@ namespace DevExpress.XtraEditors
             {
                 if (Equals(Properties.Items[i].Value, EditValue))
                 {
-                    SetSelectedIndex(i, !InPlace);
+                    SetSelectedIndex(i);
                     return;
                 }
             }
-            SetSelectedIndex(-1, !InPlace);
+            SetSelectedIndex(-1);
         }
     }
 

@@ -3,9 +3,9 @@
 //
 // 与第 2 部分（XtraGrid / XtraTreeList / MyXtraGrid）的约定：
 // - RepositoryItem : Component, ISupportInitialize；Name、AutoHeight、ReadOnly、Appearance，事件 Click、EditValueChanged。
-// - internal virtual BaseEdit CreateEditor()：新建一个单元格内的编辑器控件（TextEdit / MemoEdit / LookUpEdit / CheckEdit /
-//   ButtonEdit，ComboBox、HyperLinkEdit、RichTextEdit 为内部编辑器类），其 Properties 是本项设置的新副本（含事件处理器），
-//   编辑器以自身为 sender 引发本项的事件（EditValueChanged、ProcessNewValue、ButtonClick、Click、OpenLink）。
+// - internal virtual BaseEdit CreateEditor()：新建一个单元格内的编辑器控件（TextEdit / MemoEdit / LookUpEdit / ButtonEdit，
+//   ComboBox 为内部编辑器类；链接、勾选框由网格自己处理，只读的 RichTextEdit 列不编辑），其 Properties 是本项设置的新副本（含事件处理器），
+//   编辑器以自身为 sender 引发本项的事件（EditValueChanged、ProcessNewValue、ButtonClick）。
 //   网格给单元格编辑器设 EditValue 不引发 EditValueChanged；用户改动（输入、选择、勾选）才引发（编辑器自身的 EditValueChanged
 //   与本项的 EditValueChanged 都引发）。
 // - internal void RaiseClick(sender, e)、RaiseEditValueChanged(sender, e)；RepositoryItemButtonEdit.RaiseButtonClick(sender,
@@ -230,10 +230,6 @@ namespace DevExpress.XtraEditors.Repository
             OpenLink?.Invoke(sender, e);
         }
 
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new HyperLinkEditor());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {
@@ -338,10 +334,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
 
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new CheckEdit());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {
@@ -363,10 +355,6 @@ namespace DevExpress.XtraEditors.Repository
         public DocumentFormat DocumentFormat { get; set; }
         public bool ShowCaretInReadOnly { get; set; }
 
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new RichTextEditor());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {
@@ -391,10 +379,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
 
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new PictureEdit());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {
@@ -416,10 +400,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public RadioGroupItemCollection Items { get; private set; }
 
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new RadioGroup());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {
