@@ -87,8 +87,7 @@ namespace CaseRecord.Tests
                 Ui.Dialogs(() => Ui.Click(form, "button_ok"));
                 Assert.Equal(new object[] { "发热", "咳嗽" }, Ui.Query(path, "select keyword from KeyWords").Select(r => r[0]));
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 Assert.Equal(new[] { "发热", "咳嗽" }, Ui.Find<Control>(form, "groupBox_caseInfo").Controls.OfType<ButtonEdit>()
                     .Where(b => b.Name != "buttonEdit_keyword").Select(b => b.Text));
             });
@@ -107,8 +106,7 @@ namespace CaseRecord.Tests
                 Ui.Dialogs(() => Ui.Click(form, "button_ok"));
                 Assert.IsType<byte[]>(Ui.Query(path, "select photo from BaseInfo")[0][0]);
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 Image shown = Ui.Find<PictureEdit>(form, "pictureEdit_pic").Image;
                 Assert.Equal(new Size(30, 40), shown.Size);
             });
@@ -120,8 +118,7 @@ namespace CaseRecord.Tests
             Ui.Run(form =>
             {
                 string path = Ui.NewCase(form, "基本信息修改");
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 Ui.Find<ComboBox>(form, "comboBox_cata3").SelectedValue = 2;
                 Ui.Find<Control>(form, "memoEdit_diagnosis").Text = "社区获得性肺炎";
                 Ui.Find<Control>(form, "textEdit_career").Text = "教师";
@@ -130,8 +127,7 @@ namespace CaseRecord.Tests
                 Ui.Find<ComboBox>(form, "comboBox_marriage").Text = "已婚";
                 Assert.Equal(new[] { Ui.Res("Info_SaveBaseInfoOK") }, Ui.Dialogs(() => Ui.Click(form, "button_ok")));
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 Assert.Equal("消化内科", Ui.Find<ComboBox>(form, "comboBox_cata3").Text);
                 Assert.Equal("社区获得性肺炎", Ui.Find<Control>(form, "memoEdit_diagnosis").Text);
                 Assert.Equal("教师", Ui.Find<Control>(form, "textEdit_career").Text);

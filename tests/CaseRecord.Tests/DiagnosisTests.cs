@@ -193,8 +193,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { "0,1" }, Table(path, "select * from " + k + "BasisLab"));
 
                 // 再打开：同样的行；问诊、体格检查、辅助检查页的删除检查看得到被引用的项目
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 p = Open(form, page);
                 Assert.Equal(rows, Entries(p));
                 Interview interview = Ui.Find<Interview>(form, "Interview");

@@ -22,8 +22,7 @@ namespace CaseRecord.Tests
 
         static Control Reopen(MainForm form, string path)
         {
-            Ui.Click(form, "button_new");
-            form.OpenCaseFile(path);
+            Ui.Reopen(form, path);
             return Page(form);
         }
 

@@ -115,8 +115,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { "0|0|1|5" }, Table(path, "select * from Hypothesis order by id"));
                 Assert.Equal(new[] { "0|1|1|2", "1|1|2|0" }, Table(path, "select * from HypothesisConclusion order by id"));
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 form.OpenCaseFile(path);
                 page = Open(form);
                 Assert.Equal(new[] { "社区获得性肺炎|5|发热、咳嗽、咳痰|2", "社区获得性肺炎|5|胸片示新出现的斑片状浸润影|0" }, Rows(page));

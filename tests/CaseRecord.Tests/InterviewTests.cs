@@ -176,8 +176,7 @@ namespace CaseRecord.Tests
                     Assert.Equal(new[] { Ui.Res("Info_InterviewUseInDiagnose") }, Ui.Dialogs(() => Ui.ClickCell(tree, 0, "  ")));
                     Assert.Equal(new[] { Ui.Res("Info_InterviewUseInDifferentiation") }, Ui.Dialogs(() => Ui.ClickCell(tree, 2, "  ")));
                     Assert.Equal("A(B),C", Shape(tree));
-                    Ui.Click(form, "button_new");
-                    form.OpenCaseFile(path);
+                    Ui.Reopen(form, path);
                 }
                 Assert.Equal(3, Ui.Query(path, "select id from interview").Count);
             });

@@ -63,12 +63,6 @@ namespace CaseRecord.Tests
                 .Select(r => new object[] { r["itemId"], r["item"], r["result"], r["score"], r["isRight"], r["pic"], r["video"] }).ToArray();
         }
 
-        static void Reopen(MainForm form, string path)
-        {
-            Ui.Click(form, "button_new");
-            form.OpenCaseFile(path);
-        }
-
         [Fact]
         public void CataloguesShowTheirItemsWithReferenceValuesAndUnit()
         {
@@ -111,7 +105,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { Ui.Res("Info_SaveLabOK") }, Save(page));
                 Assert.Equal(new[] { new object[] { 0, 1, "白细胞计数", "12.5", 5, true }, new object[] { 0, 6, "血淀粉酶", "980", 3, false } }, Rows(path));
 
-                Reopen(form, path);
+                Ui.Reopen(form, path);
                 page = ShowLab(form);
                 Assert.Equal(new[] { new object[] { 1, "白细胞计数", "12.5", 5, true, "添加图片", "添加视频" }, new object[] { 6, "血淀粉酶", "980", 3, false, "添加图片", "添加视频" } }, Grid(page));
                 // 打开病例后再添加、保存
@@ -130,7 +124,7 @@ namespace CaseRecord.Tests
                 Control page = ShowLab(form);
                 Add(page, 1, 1, 2, "85", "4", true);
                 Save(page);
-                Reopen(form, path);
+                Ui.Reopen(form, path);
                 page = ShowLab(form);
 
                 Assert.Equal(new[] { Ui.Res("Info_OverwriteLab") }, Add(page, 1, 9999, 2, "60", "1", false, DialogResult.Cancel));
@@ -151,7 +145,7 @@ namespace CaseRecord.Tests
                 Control page = ShowLab(form);
                 Add(page, 1, 2, 5, "120", "4", false);
                 Save(page);
-                Reopen(form, path);
+                Ui.Reopen(form, path);
                 page = ShowLab(form);
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");
 
@@ -213,7 +207,7 @@ namespace CaseRecord.Tests
                 Assert.IsType<byte[]>(Ui.Query(path, "select picture from Lab").Single()[0]);
 
                 // 删除图片：取消则保留，确定后保存为空
-                Reopen(form, path);
+                Ui.Reopen(form, path);
                 page = ShowLab(form);
                 grid = Ui.Find<Control>(page, "gridControl_choosed");
                 Assert.Equal(new[] { Ui.Res("Warn_DelPic") }, Ui.Dialogs(() => Ui.ClickCell(grid, 0, "图片", 11), DialogResult.Cancel));
@@ -257,7 +251,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(Convert.ToInt32(Ui.Query(path, "select id from Lab where itemID = 1")[0][0]), Convert.ToInt32(Ui.Query(path, "select labId from DiagnoseBasisLab").Single()[0]));
 
                 // 诊断已保存；重新打开后在鉴别诊断页引用 C反应蛋白
-                Reopen(form, path);
+                Ui.Reopen(form, path);
                 Ui.Cite(form, "Differentiation", "gridControl_lab", 2);
                 page = ShowLab(form);
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");

@@ -219,8 +219,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { "0|1g|False", "0|2g|True", "1|0.5g|False", "1|0.75g|True" },
                     Ui.Query(path, "select medicationID, dose, isRight from MedicationDose order by rowid").Select(r => string.Join("|", r)));
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 page = Show(form);
                 rows = Rows(page, "gridControl_medication");
                 Assert.Equal(new object[] { "头孢菌素类", "头孢曲松", "静脉滴注\n肌内注射\n静脉推注", "1g\n2g", 8, 3, false, 2, 1 },
@@ -298,8 +297,7 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { "0|10|随访|一个月后复查胸片|4|False", "0|2|饮食及营养|低盐饮食|1|False" },
                     Ui.Query(path, "select caseID, cataId, managementType, management, score, isRight from Management order by rowid").Select(r => string.Join("|", r)));
 
-                Ui.Click(form, "button_new");
-                form.OpenCaseFile(path);
+                Ui.Reopen(form, path);
                 page = Show(form);
                 Assert.Equal(new[] { "10|随访|一个月后复查胸片|4|False", "2|饮食及营养|低盐饮食|1|False" },
                     Rows(page, "gridControl_choosed").Rows.Cast<DataRow>().Select(r => string.Join("|", r["cataId"], r["managementType"], r["method"], r["score"], r["isRight"])));

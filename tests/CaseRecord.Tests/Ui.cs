@@ -198,6 +198,15 @@ namespace CaseRecord.Tests
         }
 
         /// <summary>
+        /// 新建病例（换上空白页面）后再打开病例文件，如重新启动程序后打开
+        /// </summary>
+        public static void Reopen(MainForm form, string path)
+        {
+            Click(form, "button_new");
+            form.OpenCaseFile(path);
+        }
+
+        /// <summary>
         /// 在诊断（或鉴别诊断）页勾选第一个诊断，以诊断依据对话框中 basisGrid 的第 row 行为依据添加，并保存该页
         /// </summary>
         public static void Cite(MainForm form, string pageName, string basisGrid, int row)

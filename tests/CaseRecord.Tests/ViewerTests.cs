@@ -20,8 +20,7 @@ namespace CaseRecord.Tests
             LabTests.Add(page, 2, 5, 11, "胆囊壁增厚", "4", true);
             Ui.Dialogs(() => Ui.ClickCell(Ui.Find<Control>(page, "gridControl_choosed"), 0, caption), Ui.ChooseFile(file));
             LabTests.Save(page);
-            Ui.Click(form, "button_new");
-            form.OpenCaseFile(path);
+            Ui.Reopen(form, path);
             return Ui.Find<Control>(LabTests.ShowLab(form), "gridControl_choosed");
         }
 
