@@ -242,14 +242,25 @@ namespace CaseRecord.Tests
                         stack.Push(child);
                     }
                 }
-                // 等文件列表的缩略图做完（Mono 在做缩略图时关闭对话框会死锁）
-                for (int i = 0; i < 40; i++)
+                // Mono 的文件列表在另一线程里做缩略图，做的时候持有一把锁并等界面线程；关闭对话框也要这把锁，会死锁。
+                // 先（一边处理界面消息）拿到这把锁，再关闭对话框
+                Control view = all.First(c => c.GetType().Name == "MWFFileView");
+                object creator = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                object thumbLock = creator == null ? new object() : creator.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(creator);
+                while (!Monitor.TryEnter(thumbLock))
                 {
                     Application.DoEvents();
-                    Thread.Sleep(25);
+                    Thread.Sleep(10);
                 }
-                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                try
+                {
+                    all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                }
+                finally
+                {
+                    Monitor.Exit(thumbLock);
+                }
             };
         }
 
