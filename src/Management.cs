@@ -1183,7 +1183,7 @@ namespace CaseRecord
             {
                 if (type == managementTypeArray[loop])
                 {
-                    managementMethod = (Method)loop;
+                    switchToHandle((Method)loop);
                     break;
                 }
             }

@@ -227,6 +227,9 @@ namespace CaseRecord
                             dataRow["basis"] = currDifferentiationData.basisString;
                             dataRow["score"] = score;
                             dataRow["isRight"] = isRight;
+
+                            clearContent();
+                            toAddMode();
                         }
 
                         isOverWrit = true;

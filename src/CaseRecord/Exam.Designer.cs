@@ -1446,6 +1446,20 @@ namespace CaseRecord
             string subItemName;
             int combination;
             int count = results.Length;
+            String itemName = ((String)listBoxControl_catagory.Text);
+            if (itemName.Equals("专科查体"))
+            {
+                //专科查体只有一段文字（存为 -1$$文字$$），不填结果表
+                memoEdit_Result.Visible = true;
+                gridControl_result.Visible = false;
+                memoEdit_Result.Text = results[2];
+                count = 0;
+            }
+            else
+            {
+                memoEdit_Result.Visible = false;
+                gridControl_result.Visible = true;
+            }
             string dispaly, degree, part;
             for (int i = 0; i < count; i += 5)
             {

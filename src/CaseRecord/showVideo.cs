@@ -10,7 +10,7 @@ namespace CaseRecord
 {
     /// <summary>
     /// 播放体格检查、辅助检查的视频。
-    /// 本机没有视频播放控件：视频写入临时文件后交给系统默认的播放程序（Process.Start）播放。
+    /// 本机没有视频播放控件：视频写入临时文件后交给系统默认的播放程序播放（Windows 上用 Process.Start，Linux 上用 xdg-open）。
     /// </summary>
     public class showVideo : Form
     {
@@ -74,7 +74,14 @@ namespace CaseRecord
             }
             try
             {
-                Process.Start(videoFile);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + videoFile + "\"");
+                }
+                else
+                {
+                    Process.Start(videoFile);
+                }
             }
             catch (Exception ex)
             {

@@ -100,6 +100,12 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { "DiagnosticBasisForm", Ui.Res("Warn_NoBasis"), Ui.Res("Info_OverwritDiagnose") },
                     Ui.Dialogs(() => Ui.Click(p, "button_add"), Tick(), DialogResult.OK, DialogResult.OK));
                 Assert.Equal(new object[] { result, "", 7, false }, Entries(p).Single());
+                // 覆盖后和添加后一样清空页面，不再改动已存的诊断
+                Assert.Equal(Empty, Ui.Find<Control>(p, "labelControl_result").Text);
+                Assert.Equal("", score.Text);
+                Tick(p, "社区获得性肺炎", true);
+                Choose(p, "并发症");
+                Tick(p, "急性胰腺炎", true);
                 score.Text = "9";
                 Assert.Equal(new[] { "DiagnosticBasisForm", Ui.Res("Info_OverwritDiagnose") },
                     Ui.Dialogs(() => Ui.Click(p, "button_add"), Tick("gridControl_lab"), DialogResult.Cancel));

@@ -249,8 +249,20 @@ namespace CaseRecord.Tests
                 Assert.False(Ui.Find<Control>(page, "button_abandon").Visible);
                 Assert.Equal("", Ui.Find<Control>(page, "textEdit_score").Text);
                 Assert.Equal("神志|一般状况|嗜睡|2|False", Shown(page)[1]);
+
+                // 专科查体的行：双击显示它的文字，修改后存入新的文字
+                Pick(page, 3, 6, 7);
+                Control memo = Ui.Find<Control>(page, "memoEdit_Result");
+                memo.Text = "右膝关节肿胀";
+                Assert.Empty(Add(page, "8", false));
+                Ui.DoubleClickCell(grid, 2, "检查项目");
+                Assert.True(memo.Visible);
+                Assert.Equal("右膝关节肿胀", memo.Text);
+                memo.Text = "右膝关节肿胀，浮髌试验阳性";
+                Assert.Empty(Add(page, "8", false));
                 Save(page);
                 Assert.Equal("3|神志|-1$$嗜睡$$|2|False", Saved(path)[1]);
+                Assert.Equal("7|专科检查描述|-1$$右膝关节肿胀，浮髌试验阳性$$|8|False", Saved(path)[2]);
             });
         }
 

@@ -154,6 +154,8 @@ namespace CaseRecord.Tests
                 Assert.True(Ui.Find<Control>(page, "button_abandon").Visible);
                 Assert.Equal("血生化", Ui.Find<ListBoxControl>(page, "listBoxControl_catagory2").Text);
                 Assert.Equal("丙氨酸氨基转移酶", Ui.Find<ListBoxControl>(page, "listBoxControl_item").Text);
+                Assert.Equal("男 9-50\n女 7-40\n", Ui.Find<Control>(page, "labelControl_ref_value").Text);
+                Assert.Equal("(单位：U/L)", Ui.Find<Control>(page, "labelControl_Ref").Text);
                 Assert.Equal("120", Ui.Find<Control>(page, "memoEdit_Result").Text);
                 Assert.Equal("4", Ui.Find<Control>(page, "textEdit_score").Text);
                 Ui.Find<Control>(page, "memoEdit_Result").Text = "300";

@@ -271,9 +271,11 @@ namespace CaseRecord.Tests
                 Assert.Equal(5, rows.Rows[1]["score"]);
                 Assert.Equal(false, rows.Rows[1]["isRight"]);
 
-                // 双击修改
+                // 双击修改（在另一种处置方式下双击，标题随行的处置方式）
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");
+                Ui.Click(page, "button_operation");
                 Ui.DoubleClickCell(grid, 1, "处置内容");
+                Assert.Equal("随访-处置内容", Ui.Find<Control>(page, "labelControl_cata1").Text);
                 Assert.Equal("修改", Ui.Find<Button>(page, "button_add").Text);
                 Assert.Equal("两周后复查胸片", memo.Text);
                 Assert.Equal("5", score.Text);

@@ -54,7 +54,7 @@ namespace CaseRecord.Tests
                 Control grid = AddSaveAndReopen(form, "辅助检查看视频", "视频", video);
                 File.Delete(video);
                 string temp = null;
-                // 系统没有播放器时 Process.Start 失败，提示 Err_LoadVideo；两种情况都只看临时文件
+                // 交给系统的播放程序（xdg-open）不能失败：提示 Err_LoadVideo 时测试失败（先回答它，免得测试卡住）
                 Action<Form> answer = f =>
                 {
                     if (f is showVideo)
@@ -67,9 +67,7 @@ namespace CaseRecord.Tests
                         f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     }
                 };
-                string[] shown = Ui.Dialogs(() => Ui.ClickCell(grid, 0, "视频"), answer, answer).ToArray();
-                Assert.Contains("showVideo", shown);
-                Assert.All(shown.Where(s => s != "showVideo"), s => Assert.Equal(Ui.Res("Err_LoadVideo"), s));
+                Assert.Equal(new[] { "showVideo" }, Ui.Dialogs(() => Ui.ClickCell(grid, 0, "视频"), answer, answer));
                 Assert.EndsWith(".flv", temp);
                 Assert.Equal(bytes, File.ReadAllBytes(temp));
             });

@@ -942,6 +942,7 @@ namespace CaseRecord
             listBoxControl_catagory2.SelectedValue = cata2;
             SetLabItemList(cata2);
             listBoxControl_item.SelectedValue = itemId;
+            ShowReferenceResult(itemId);
             memoEdit_Result.Text = result;
             checkEdit_right.Checked = Convert.ToBoolean(gridView_choosed.GetRowCellValue(currRow, "isRight"));
             textEdit_score.Text = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "score"));

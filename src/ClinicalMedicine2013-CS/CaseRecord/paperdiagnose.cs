@@ -186,6 +186,8 @@ namespace CaseRecord
                             oldRow["basis"] = currDiagnoseData.basisString;
                             oldRow["score"] = score;
                             oldRow["isRight"] = isRight;
+                            clearContent();
+                            toAddMode();
                         }
                         dupFlag = true;
                         break;
