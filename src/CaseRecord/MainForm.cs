@@ -154,7 +154,7 @@ namespace CaseRecord
             }
             CloseCaseFile();
             DatabaseHelper.recordDataConn = conn;
-            ShowPage(baseInfo, button_baseInfo);
+            CreatePages();
             baseInfo.LoadFileInfo();
             interview.LoadFileInfo();
             exam.LoadFileInfo();

@@ -68,16 +68,16 @@ namespace CaseRecord.Tests
             Ui.Run(form =>
             {
                 string path = Ui.NewCase(form, "基本信息关键词");
-                ButtonEdit first = AddKeyword(form, "肺炎");
+                ButtonEdit first = Ui.AddKeyword(form, "肺炎");
                 // 回车结束编辑
                 Ui.Raise(first, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Ui.Raise(first, "OnLeave", EventArgs.Empty);
                 Assert.True(first.Properties.ReadOnly);
-                AddKeyword(form, "发热");
-                ButtonEdit empty = AddKeyword(form, "");
+                Ui.AddKeyword(form, "发热");
+                ButtonEdit empty = Ui.AddKeyword(form, "");
                 Ui.Raise(empty, "OnLeave", EventArgs.Empty);
                 Assert.Null(empty.Parent);
-                ButtonEdit third = AddKeyword(form, "咳嗽");
+                ButtonEdit third = Ui.AddKeyword(form, "咳嗽");
 
                 // 鼠标移上去显示删除按钮，点击删除
                 Ui.Raise(first, "OnMouseEnter", EventArgs.Empty);
@@ -149,15 +149,6 @@ namespace CaseRecord.Tests
             {
                 Ui.Find<Control>(form, v[0]).Text = v[0] == field ? "" : v[1];
             }
-        }
-
-        private static ButtonEdit AddKeyword(MainForm form, string text)
-        {
-            Ui.Click(form, "linkLabel_addKeyword");
-            ButtonEdit box = Ui.Find<Control>(form, "groupBox_caseInfo").Controls.OfType<ButtonEdit>().Last();
-            box.Text = text;
-            Ui.Raise(box, "OnLeave", EventArgs.Empty);
-            return box;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,7 +29,11 @@ namespace CaseRecord.Tests
         {
             Ui.Run(form =>
             {
+                Ui.AddKeyword(form, "肺炎");
                 string path = Ui.NewCase(form, "主窗口打开病例");
+                Ui.Click(form, "button_new");
+                Ui.AddKeyword(form, "阑尾炎");
+                string other = Ui.NewCase(form, "主窗口打开另一病例");
                 Ui.Click(form, "button_new");
                 Assert.Equal("", Ui.Find<Control>(form, "textEdit_patient_name").Text);
                 Assert.False(Ui.Find<Button>(form, "button_interview").Enabled);
@@ -38,7 +43,11 @@ namespace CaseRecord.Tests
                 Assert.Equal(new[] { Ui.Res("Err_FileInvalid") }, Ui.Dialogs(() => form.OpenCaseFile(notCase)));
                 Assert.False(Ui.Find<Button>(form, "button_interview").Enabled);
 
+                // 打开一个病例后直接打开另一个：基本信息页只显示后者的关键词
+                form.OpenCaseFile(other);
                 form.OpenCaseFile(path);
+                Assert.Equal(new[] { "肺炎" }, Ui.Find<Control>(form, "groupBox_caseInfo").Controls.OfType<DevExpress.XtraEditors.ButtonEdit>()
+                    .Where(b => b.Name != "buttonEdit_keyword").Select(b => b.Text));
                 Assert.Equal("李四", Ui.Find<Control>(form, "textEdit_patient_name").Text);
                 Assert.Equal("主窗口打开病例", Ui.Find<Control>(form, "textEdit_case_name").Text);
                 Assert.Equal("45", Ui.Find<Control>(form, "textEdit_patient_age").Text);

@@ -198,6 +198,18 @@ namespace CaseRecord.Tests
         }
 
         /// <summary>
+        /// 在基本信息页添加一个关键词（点“添加”，输入后离开）
+        /// </summary>
+        public static DevExpress.XtraEditors.ButtonEdit AddKeyword(MainForm form, string text)
+        {
+            Click(form, "linkLabel_addKeyword");
+            DevExpress.XtraEditors.ButtonEdit box = Find<Control>(form, "groupBox_caseInfo").Controls.OfType<DevExpress.XtraEditors.ButtonEdit>().Last();
+            box.Text = text;
+            Raise(box, "OnLeave", EventArgs.Empty);
+            return box;
+        }
+
+        /// <summary>
         /// 新建病例（换上空白页面）后再打开病例文件，如重新启动程序后打开
         /// </summary>
         public static void Reopen(MainForm form, string path)
