@@ -221,6 +221,7 @@ namespace CaseRecord
             {
                 foreach (int id in delData)
                 {
+                    delCmd.Parameters.Clear();
                     delCmd.Parameters.Add("@id", DbType.Int32).Value = id;
                     delCmd.ExecuteNonQuery();
                 }
@@ -233,6 +234,7 @@ namespace CaseRecord
                     {
                         if (modifyFlag == Convert.ToInt32(ModifyFlag.MODIFY_ADD))
                         {
+                            addCmd.Parameters.Clear();
                             addCmd.Parameters.Add("@id", DbType.Int32).Value = Convert.ToInt32(row["id"]);
                             addCmd.Parameters.Add("@question", DbType.String).Value = Convert.ToString(row["question"]);
                             addCmd.Parameters.Add("@answer", DbType.String).Value = Convert.ToString(row["answer"]);
@@ -243,6 +245,7 @@ namespace CaseRecord
                         }
                         else if (modifyFlag == Convert.ToInt32(ModifyFlag.MODIFY_MODIFY))
                         {
+                            updateCmd.Parameters.Clear();
                             updateCmd.Parameters.Add("@question", DbType.String).Value = Convert.ToString(row["question"]);
                             updateCmd.Parameters.Add("@answer", DbType.String).Value = Convert.ToString(row["answer"]);
                             updateCmd.Parameters.Add("@score", DbType.Int32).Value = Convert.ToInt32(row["score"]);
@@ -371,6 +374,11 @@ namespace CaseRecord
         {
             TreeListHitInfo hi = treeList_choosed.CalcHitInfo(treeList_choosed.PointToClient(new Point(e.X, e.Y)));
             TreeListNode parentNode = hi.Node;
+            // 放在空白处（没有目标问题）不改变层次
+            if (parentNode == null)
+            {
+                return;
+            }
             DataRow parentRow = (treeList_choosed.GetDataRecordByNode(parentNode) as DataRowView).Row;
 
             TreeListNode childNode = e.Data.GetData(typeof(TreeListNode)) as TreeListNode;
