@@ -790,6 +790,7 @@ namespace CaseRecord
             {
                 foreach (int id in delData)
                 {
+                    deleteInExamRecordCmd.Parameters.Clear();
                     deleteInExamRecordCmd.Parameters.Add("@itemId", System.Data.DbType.Int32).Value = id;
                     deleteInExamRecordCmd.ExecuteNonQuery();
                 }
@@ -831,6 +832,7 @@ namespace CaseRecord
                         if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VALUE))
                         {     
                             string resultFormat = Convert.ToString(dr["resultFormat"]);
+                            updateInExamRecordNoPicCmd.Parameters.Clear();
                             updateInExamRecordNoPicCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordNoPicCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
                             updateInExamRecordNoPicCmd.Parameters.Add("@itemId", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["itemId"]);
@@ -839,6 +841,7 @@ namespace CaseRecord
                         }
                         else if (flag == Convert.ToInt32(ModifyFlag.MODIFY_PIC))
                         {
+                            updateInExamRecordOnlyHasPicCmd.Parameters.Clear();
                             updateInExamRecordOnlyHasPicCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordOnlyHasPicCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
                             updateInExamRecordOnlyHasPicCmd.Parameters.Add("@itemId", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["itemId"]);
@@ -848,6 +851,7 @@ namespace CaseRecord
                         }
                         else if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEO))
                         {
+                            updateInExamRecordOnlyHasVideoCmd.Parameters.Clear();
                             updateInExamRecordOnlyHasVideoCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordOnlyHasVideoCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
                             updateInExamRecordOnlyHasVideoCmd.Parameters.Add("@isRight", System.Data.DbType.Boolean).Value = Convert.ToBoolean(dr["isRight"]);
@@ -858,6 +862,7 @@ namespace CaseRecord
                         }
                         else if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC))
                         {
+                            updateInExamRecordHasPicAndVideoCmd.Parameters.Clear();
                             updateInExamRecordHasPicAndVideoCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordHasPicAndVideoCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
                             updateInExamRecordHasPicAndVideoCmd.Parameters.Add("@isRight", System.Data.DbType.Boolean).Value = Convert.ToBoolean(dr["isRight"]);
@@ -870,6 +875,7 @@ namespace CaseRecord
                         }
                         else if (flag == Convert.ToInt32(ModifyFlag.MODIFY_ADD))
                         {
+                            insertToExamRecordCmd.Parameters.Clear();
                             insertToExamRecordCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             insertToExamRecordCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
                             insertToExamRecordCmd.Parameters.Add("@itemId", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["itemId"]);
@@ -1307,14 +1313,14 @@ namespace CaseRecord
             {                
                 if (e.Column.Caption == "picPath") //修改图片
                 {
-                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEO))
+                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEO) || flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC))
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC));
                     else
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_PIC));
                 }
                 else if (e.Column.Caption == "videoPath")//添加或删除视频
                 {
-                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_PIC))
+                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_PIC) || flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC))
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC));
                     else
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_VIDEO));
@@ -1422,6 +1428,8 @@ namespace CaseRecord
         private void gridControl_choosed_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int[] selectedRows = gridView_choosed.GetSelectedRows();                       
+            //先结束正在进行的修改，否则下面切换类别时 toAddMode 会把 currRow 置为 -1
+            toAddMode();
             currRow = selectedRows[0];
             //根据列名获取数据
             string resultShow = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "resultFormat"));

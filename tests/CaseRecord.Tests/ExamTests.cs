@@ -231,6 +231,8 @@ namespace CaseRecord.Tests
                 Control grid = Ui.Find<Control>(page, "gridControl_choosed");
                 Button add = Ui.Find<Button>(page, "button_add");
 
+                // 正在修改一行时双击另一行：改的是后双击的那一行
+                Ui.DoubleClickCell(grid, 1, "检查项目");
                 Ui.DoubleClickCell(grid, 0, "检查项目");
                 Assert.Equal("修改", add.Text);
                 Assert.Equal("5", Ui.Find<Control>(page, "textEdit_score").Text);
@@ -308,6 +310,15 @@ namespace CaseRecord.Tests
                 Assert.Equal("添加视频", row["video"]);
                 Save(page);
                 Assert.IsType<DBNull>(Ui.Query(path, "select video from Exam")[0][0]);
+
+                // 加了视频和图片后又删去图片：视频照样保存
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "视频"), Ui.ChooseFile(video));
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "图片"), Ui.ChooseFile(picture));
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "图片", 11), DialogResult.OK);
+                Save(page);
+                saved = Ui.Query(path, "select picture, video from Exam")[0];
+                Assert.IsType<DBNull>(saved[0]);
+                Assert.Equal(File.ReadAllBytes(video), saved[1]);
             });
         }
 
