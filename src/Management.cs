@@ -819,6 +819,7 @@ namespace CaseRecord
             {
                 foreach (DataRow row in choosedManagementData.Rows)
                 {
+                    cmd.Parameters.Clear();
                     cmd.Parameters.Add("@cataId", DbType.Int32).Value = Convert.ToInt32(row["cataId"]);
                     cmd.Parameters.Add("@managementType", DbType.String).Value = Convert.ToString(row["managementType"]);
                     cmd.Parameters.Add("@management", DbType.String).Value = Convert.ToString(row["method"]);
@@ -863,6 +864,7 @@ namespace CaseRecord
 
                 foreach (DataRow row in choosedMedicationData.Rows)
                 {
+                    medicationCmd.Parameters.Clear();
                     medicationCmd.Parameters.Add("@id", DbType.Int32).Value = id;
                     medicationCmd.Parameters.Add("@medicationID", DbType.Int32).Value = Convert.ToInt32(row["medicationId"]);
                     medicationCmd.Parameters.Add("@medication", DbType.String).Value = Convert.ToString(row["medicationName"]);
@@ -877,6 +879,7 @@ namespace CaseRecord
                         string colName = "medicationUsage" + Convert.ToString(loopUsage);
                         if (row[colName].ToString() != "")
                         {
+                            medicationUsageCmd.Parameters.Clear();
                             medicationUsageCmd.Parameters.Add("@medicationId", DbType.Int32).Value = id;
                             medicationUsageCmd.Parameters.Add("@usage", DbType.String).Value = Convert.ToString(row[colName]);
                             if (rightUsage == loopUsage - 1)
@@ -898,6 +901,7 @@ namespace CaseRecord
                         string colName = "medicationDose" + Convert.ToString(loopDose);
                         if (row[colName].ToString() != "")
                         {
+                            medicationDoseCmd.Parameters.Clear();
                             medicationDoseCmd.Parameters.Add("@medicationId", DbType.Int32).Value = id;
                             medicationDoseCmd.Parameters.Add("@dose", DbType.String).Value = Convert.ToString(row[colName]);
                             if (rightDose == loopDose - 1)
@@ -1001,6 +1005,7 @@ namespace CaseRecord
                     string medicationClass = getMedicationCata2ByMedicationId(medicationId);
 
                     // 根据id取得medicationUsage
+                    medicationUsageCmd.Parameters.Clear();
                     medicationUsageCmd.Parameters.Add("@medicationId", DbType.Int32).Value = id;
                     SQLiteDataReader medicationUsageRs = medicationUsageCmd.ExecuteReader();
                     string medicationUsage = "";
@@ -1022,6 +1027,7 @@ namespace CaseRecord
                     medicationUsageRs.Close();
 
                     // 根据id取得medicationDose
+                    medicationDoseCmd.Parameters.Clear();
                     medicationDoseCmd.Parameters.Add("@medicationId", DbType.Int32).Value = id;
                     SQLiteDataReader medicationDoseRs = medicationDoseCmd.ExecuteReader();
                     string medicationDose = "";
