@@ -584,8 +584,9 @@ namespace CaseRecord
                         byte[] bts = (byte[])reader["photo"];
                         MemoryStream stream = new MemoryStream();
                         stream.Write(bts, 0, bts.Length);
+                        stream.Position = 0;
+                        // 图像显示期间还要读这个流，不能关闭
                         pictureEdit_pic.Image = Image.FromStream(stream);
-                        stream.Close();
                     }
                 }
                 reader.Close();
