@@ -235,6 +235,13 @@ namespace CaseRecord.Tests
                 Assert.Equal("添加视频", Grid(page).Single()[6]);
                 Save(page);
                 Assert.Equal(DBNull.Value, Ui.Query(path, "select video from Lab").Single()[0]);
+
+                // 加了视频和图片后又删去图片：视频照样保存
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "视频"), Ui.ChooseFile(video));
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "图片"), Ui.ChooseFile(pic));
+                Ui.Dialogs(() => Ui.ClickCell(grid, 0, "图片", 11), DialogResult.OK);
+                Save(page);
+                Assert.Equal(new object[] { DBNull.Value, new byte[] { 9, 8, 7 } }, Ui.Query(path, "select picture, video from Lab").Single());
             });
         }
 

@@ -764,7 +764,7 @@ namespace CaseRecord
                 // 修改图片
                 if (e.Column.Caption == "picPath")
                 {
-                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEO))
+                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEO) || flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC))
                     {
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC));
                     }
@@ -775,7 +775,7 @@ namespace CaseRecord
                 }
                 else if (e.Column.Caption == "videoPath")
                 {
-                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_PIC))
+                    if (flag == Convert.ToInt32(ModifyFlag.MODIFY_PIC) || flag == Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC))
                     {
                         gridView_choosed.SetRowCellValue(gridView_choosed.FocusedRowHandle, "flag", Convert.ToInt32(ModifyFlag.MODIFY_VIDEOANDPIC));
                     }
