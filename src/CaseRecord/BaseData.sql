@@ -219,7 +219,7 @@ INSERT INTO ExamItem (EI_id, EI_name, EI_ec2_id, EI_result_combination, EI_check
 INSERT INTO ExamItem (EI_id, EI_name, EI_ec2_id, EI_result_combination, EI_check_subItem, EI_regular_result) VALUES (6, '腹部触诊', 5, 321, 0, '腹软，无压痛');
 INSERT INTO ExamItem (EI_id, EI_name, EI_ec2_id, EI_result_combination, EI_check_subItem, EI_regular_result) VALUES (7, '专科检查描述', 6, 123, 0, NULL);
 
--- 子检查项（组合方式不用 0，见 Exam.Designer.cs 读取时对 0 的处理）
+-- 子检查项（组合方式不用 0，见 Exam.cs 读取时对 0 的处理）
 INSERT INTO ExamSubItem (ESI_id, ESI_name, ESI_item_id, ESI_result_combination) VALUES (1, '呼吸音', 4, 312);
 INSERT INTO ExamSubItem (ESI_id, ESI_name, ESI_item_id, ESI_result_combination) VALUES (2, '啰音', 4, 312);
 INSERT INTO ExamSubItem (ESI_id, ESI_name, ESI_item_id, ESI_result_combination) VALUES (3, '肝脏', 6, 123);
