@@ -349,8 +349,8 @@ namespace CaseRecord
                 clearContent();
             }
 
-            String itemName = ((String)listBoxControl_catagory.Text);
-            if(itemName.Equals("专科查体"))
+            String cata1Name = listBoxControl_catagory.Text;
+            if(cata1Name.Equals("专科查体"))
             {
                 memoEdit_Result.Visible = true;
                 gridControl_result.Visible = false;
@@ -435,16 +435,16 @@ namespace CaseRecord
             SQLiteCommand cmd = new SQLiteCommand(sql, DatabaseHelper.baseDataConn);
             try
             {
-                SQLiteDataReader reader2 = cmd.ExecuteReader();
-                while (reader2.Read())
+                SQLiteDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
                 {
-                    int cisId = reader2.GetInt32(0);
-                    String cisName = reader2.GetString(1);
-                    int combination = reader2.GetInt32(2);
+                    int subItemId = reader.GetInt32(0);
+                    String subItemName = reader.GetString(1);
+                    int combination = reader.GetInt32(2);
 
-                    resultData.Rows.Add(cisName, null, null, null, itemId, cisId, combination);
+                    resultData.Rows.Add(subItemName, null, null, null, itemId, subItemId, combination);
                 }
-                reader2.Close();
+                reader.Close();
             }
             catch (Exception ex)
             {
@@ -458,26 +458,26 @@ namespace CaseRecord
             int result = -1;
             int degree;
             int part;            
+            String resultShow = "";
             String resultFormat = "";
-            String resultLoad = "";
-            String itemName = ((String)listBoxControl_catagory.Text);
-            if(itemName.Equals("专科查体"))
+            String cata1Name = listBoxControl_catagory.Text;
+            if(cata1Name.Equals("专科查体"))
             {
-                resultFormat = memoEdit_Result.Text;
-                if(resultFormat.Trim().Equals(""))
+                resultShow = memoEdit_Result.Text;
+                if(resultShow.Trim().Equals(""))
                 {
                     MessageBox.Show(CaseRecord.Properties.Resources.Info_NoLabResult, CaseRecord.Properties.Resources.InfoTitle);
                     return;
                 }
-                resultLoad = (-1)+"$$"+resultFormat+"$$";
+                resultFormat = (-1)+"$$"+resultShow+"$$";
             }
             else
             {
                 for (int row = 0; row < gridView_result.RowCount;row++ )
                 {
                     String subItemName = Convert.ToString(gridView_result.GetRowCellValue(row, "subItem"));
-                    resultLoad = resultLoad + Convert.ToString(gridView_result.GetRowCellValue(row, "subItemId"));
-                    resultLoad = resultLoad + "$" + subItemName + "$";
+                    resultFormat = resultFormat + Convert.ToString(gridView_result.GetRowCellValue(row, "subItemId"));
+                    resultFormat = resultFormat + "$" + subItemName + "$";
                     result = (gridView_result.GetRowCellValue(row, "result") is DBNull) ? -1 : Convert.ToInt32(gridView_result.GetRowCellValue(row, "result"));
                     degree = (gridView_result.GetRowCellValue(row, "degree") is DBNull) ? -1 : Convert.ToInt32(gridView_result.GetRowCellValue(row, "degree"));
                     part = (gridView_result.GetRowCellValue(row, "part") is DBNull) ? -1 : Convert.ToInt32(gridView_result.GetRowCellValue(row, "part"));
@@ -487,16 +487,16 @@ namespace CaseRecord
 
                     if (gridView_result.GetRowCellValue(row, "result") is DBNull)                   
                     {
-                        resultLoad = resultLoad + "NOVALUE$$";                        
+                        resultFormat = resultFormat + "NOVALUE$$";                        
                     }
                     else
                     {
-                        if(!resultFormat.Equals(""))
+                        if(!resultShow.Equals(""))
                         {
-                            resultFormat += "\n";
+                            resultShow += "\n";
                         }
-                        resultFormat += subItemName;
-                        resultFormat += (subItemName=="")?"":"：";
+                        resultShow += subItemName;
+                        resultShow += (subItemName=="")?"":"：";
                         int combination = Convert.ToInt32(gridView_result.GetRowCellValue(row, "combination"));
                         int[] orderArray = GetCombinationOrder(combination);
 
@@ -504,28 +504,28 @@ namespace CaseRecord
                         {
                             if (orderArray[i] - 1 != -1)
                             {
-                                resultFormat += lookUpEditRepositories[orderArray[i] - 1].GetDisplayText(propertyValues[orderArray[i] - 1]);
+                                resultShow += lookUpEditRepositories[orderArray[i] - 1].GetDisplayText(propertyValues[orderArray[i] - 1]);
                             }
-                            resultLoad += (Array.IndexOf(orderArray, i + 1) != -1) ? lookUpEditRepositories[i].GetDisplayText(propertyValues[i]) : "";
+                            resultFormat += (Array.IndexOf(orderArray, i + 1) != -1) ? lookUpEditRepositories[i].GetDisplayText(propertyValues[i]) : "";
                             if (i < 2)
                             {
-                                resultLoad += "$";
+                                resultFormat += "$";
                             }
                         }
                     }
                     
                     if (row < gridView_result.RowCount-1)
                     {
-                        resultLoad += "$";
+                        resultFormat += "$";
                     }                                                                
                 }
             }
 
-            String cataName = ((String)listBoxControl_catagory2.Text);
+            String cata2Name = listBoxControl_catagory2.Text;
             int itemId = Convert.ToInt32(listBoxControl_item.SelectedValue);
-            String thisItemName = ((String)listBoxControl_item.Text);
+            String itemName = listBoxControl_item.Text;
 
-            insertChooseData(thisItemName, cataName, resultFormat, resultLoad,itemId);
+            insertChooseData(itemName, cata2Name, resultShow, resultFormat,itemId);
         }
 
         private void clearContent()
@@ -831,7 +831,6 @@ namespace CaseRecord
 
                         if (flag == Convert.ToInt32(ModifyFlag.MODIFY_VALUE))
                         {     
-                            string resultFormat = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordNoPicCmd.Parameters.Clear();
                             updateInExamRecordNoPicCmd.Parameters.Add("@result", System.Data.DbType.String).Value = Convert.ToString(dr["resultFormat"]);
                             updateInExamRecordNoPicCmd.Parameters.Add("@score", System.Data.DbType.Int32).Value = Convert.ToInt32(dr["score"]);
@@ -932,9 +931,9 @@ namespace CaseRecord
                     //从检查项表里通过ID获取数据
                     int cata2Id;
                     String itemName;
-                    String resultYan = "";
+                    String cata2Name = "";
                     getExamItemInfo(id, out itemName, out cata2Id);
-                    resultYan = getCata2NameById(cata2Id);                    
+                    cata2Name = getCata2NameById(cata2Id);                    
 
                     String[] results = resultValue.Split('$');
                     String resultShow="";                    
@@ -968,7 +967,7 @@ namespace CaseRecord
                     }
 
 
-                    choosedData.Rows.Add(itemName, resultYan, resultShow, resultValue, score, "删除", id, "", picOption, "", videoOption, ModifyFlag.MODIFY_NONE, isRight);
+                    choosedData.Rows.Add(itemName, cata2Name, resultShow, resultValue, score, "删除", id, "", picOption, "", videoOption, ModifyFlag.MODIFY_NONE, isRight);
                     
                 }
                 reader.Close();
@@ -1053,12 +1052,12 @@ namespace CaseRecord
         {
             OpenFileDialog addPicture = new OpenFileDialog();
             addPicture.Filter = "图片(*.jpg;*.bmp;*png)|*.jpeg;*.jpg;*.bmp;*.png";
-            String filter = "";
+            String fileName = "";
             String strLocation = "";
             if (addPicture.ShowDialog() == DialogResult.OK)
             {
-                filter = addPicture.FileName;
-                strLocation = Path.GetFullPath(filter);
+                fileName = addPicture.FileName;
+                strLocation = Path.GetFullPath(fileName);
                 addPicture.OpenFile().Close();
                 addPicture.OpenFile().Flush();
             }
@@ -1374,12 +1373,12 @@ namespace CaseRecord
         {
             OpenFileDialog addVideo = new OpenFileDialog();
             addVideo.Filter = "视频(*.flv)|*.flv";
-            String filter = "";
+            String fileName = "";
             String strLocation = "";
             if (addVideo.ShowDialog() == DialogResult.OK)
             {
-                filter = addVideo.FileName;
-                strLocation = Path.GetFullPath(filter);
+                fileName = addVideo.FileName;
+                strLocation = Path.GetFullPath(fileName);
                 addVideo.OpenFile().Close();
                 addVideo.OpenFile().Flush();
             }
@@ -1432,7 +1431,7 @@ namespace CaseRecord
             toAddMode();
             currRow = selectedRows[0];
             //根据列名获取数据
-            string resultShow = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "resultFormat"));
+            string resultFormat = Convert.ToString(gridView_choosed.GetRowCellValue(currRow, "resultFormat"));
             int itemId = Convert.ToInt32(gridView_choosed.GetRowCellValue(currRow, "itemId"));
             //根据结果的itemId查找其第二类型
             int cata2Id = getCata2IdByItemId(itemId);
@@ -1446,16 +1445,16 @@ namespace CaseRecord
             
             //写检查结果
             resultData.Clear();
-            DataTable tbl = repositoryItemLookUpEdit1.DataSource as DataTable;
-            DataTable tbl2 = repositoryItemLookUpEdit2.DataSource as DataTable;
-            DataTable tbl3 = repositoryItemLookUpEdit3.DataSource as DataTable;
-            string[] results = resultShow.Split('$');
+            DataTable resultTable = repositoryItemLookUpEdit1.DataSource as DataTable;
+            DataTable degreeTable = repositoryItemLookUpEdit2.DataSource as DataTable;
+            DataTable partTable = repositoryItemLookUpEdit3.DataSource as DataTable;
+            string[] results = resultFormat.Split('$');
             int subItemId;
             string subItemName;
             int combination;
             int count = results.Length;
-            String itemName = ((String)listBoxControl_catagory.Text);
-            if (itemName.Equals("专科查体"))
+            String cata1Name = listBoxControl_catagory.Text;
+            if (cata1Name.Equals("专科查体"))
             {
                 //专科查体只有一段文字（存为 -1$$文字$$），不填结果表
                 memoEdit_Result.Visible = true;
@@ -1468,7 +1467,7 @@ namespace CaseRecord
                 memoEdit_Result.Visible = false;
                 gridControl_result.Visible = true;
             }
-            string dispaly, degree, part;
+            string part, degree, result;
             for (int i = 0; i < count; i += 5)
             {
                 subItemId = Convert.ToInt32(results[i]);
@@ -1481,11 +1480,11 @@ namespace CaseRecord
                 {                    
                     combination = GetSubItemCombination(subItemId);                    
                 }
-                dispaly = results[i + 4];
+                part = results[i + 4];
                 degree = results[i + 3];
-                part = results[i + 2];
+                result = results[i + 2];
 
-                if(part.Equals("NOVALUE"))
+                if(result.Equals("NOVALUE"))
                 {
                     resultData.Rows.Add(subItemName, null, null, null, itemId, subItemId, combination);
                     continue;
@@ -1496,38 +1495,38 @@ namespace CaseRecord
                     int degreeId = -1;
                     int partId = -1;
 
-                    DataRow[] dr1 = tbl.Select("ER_result='"+part.Replace("'", "''")+"'");
-                    if(dr1.Length>0)
+                    DataRow[] resultRows = resultTable.Select("ER_result='"+result.Replace("'", "''")+"'");
+                    if(resultRows.Length>0)
                     {
-                        resultId = Convert.ToInt32(dr1[0]["ER_id"]);
+                        resultId = Convert.ToInt32(resultRows[0]["ER_id"]);
                     }
                     else
                     {
-                        tbl.Rows.Add(tempId, part, itemId, subItemId);
+                        resultTable.Rows.Add(tempId, result, itemId, subItemId);
                         resultId=tempId;
                         tempId++;
                     }
 
-                    DataRow[] dr2 = tbl2.Select("ERD_name='"+degree.Replace("'", "''")+"'");
-                    if(dr2.Length>0)
+                    DataRow[] degreeRows = degreeTable.Select("ERD_name='"+degree.Replace("'", "''")+"'");
+                    if(degreeRows.Length>0)
                     {
-                        degreeId = Convert.ToInt32(dr2[0]["ERD_id"]);
+                        degreeId = Convert.ToInt32(degreeRows[0]["ERD_id"]);
                     }
                     else
                     {
-                        tbl2.Rows.Add(tempId,degree,resultId);
+                        degreeTable.Rows.Add(tempId,degree,resultId);
                         degreeId=tempId;
                         tempId++;
                     }
 
-                    DataRow[] dr3 = tbl3.Select("ERP_name='"+dispaly.Replace("'", "''")+"'");
-                    if(dr3.Length>0)
+                    DataRow[] partRows = partTable.Select("ERP_name='"+part.Replace("'", "''")+"'");
+                    if(partRows.Length>0)
                     {
-                        partId = Convert.ToInt32(dr3[0]["ERP_id"]);
+                        partId = Convert.ToInt32(partRows[0]["ERP_id"]);
                     }
                     else
                     {
-                        tbl3.Rows.Add(tempId, dispaly, resultId);
+                        partTable.Rows.Add(tempId, part, resultId);
                         partId = tempId;
                         tempId++;
                     }
