@@ -566,10 +566,10 @@ namespace CaseRecord
                         string videoExName = "";
                         if (videoPath != "")
                         {
-                            FileInfo dispfile = new FileInfo(videoPath);
+                            FileInfo videoFile = new FileInfo(videoPath);
 
                             //读取文件内容到字节数组
-                            int datalen = (int)dispfile.Length;
+                            int datalen = (int)videoFile.Length;
                             videoByte = new byte[datalen];
                             FileStream fs = new FileStream(videoPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                             fs.Read(videoByte, 0, datalen);
@@ -674,7 +674,7 @@ namespace CaseRecord
                 while (reader.Read())
                 {
                     // 将数据加入表格中
-                    int itemId = Convert.ToInt32(reader.GetInt32(0));
+                    int itemId = reader.GetInt32(0);
                     string result = reader.GetString(1);
                     int score = reader.GetInt32(2);
                     bool isRight = reader.GetBoolean(3);
@@ -842,19 +842,19 @@ namespace CaseRecord
         // --------------------处理有关视频的操作--------------------------
         private string addVideo()
         {
-            OpenFileDialog sfd = new OpenFileDialog();
-            sfd.Filter = "视频(*.flv)|*.flv";
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "视频(*.flv)|*.flv";
             string fileName = "";
             string fullFileName = "";
             //调用OPenFileDialog选择文件
-            if (sfd.ShowDialog() == DialogResult.OK)
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
-                fileName = sfd.FileName;
+                fileName = ofd.FileName;
                 //获取文件绝对路径
                 fullFileName = Path.GetFullPath(fileName);
                 //关闭流
-                sfd.OpenFile().Close();
-                sfd.OpenFile().Flush();
+                ofd.OpenFile().Close();
+                ofd.OpenFile().Flush();
             }
             return fullFileName;
         }
