@@ -310,19 +310,19 @@ namespace CaseRecord
         // 保存到最终数据库
         public int Save()
         {
-            string sqlString = "delete from Differentiation; delete from DifferentiationResult; delete from DifferentiationBasisInterview; delete from DifferentiationBasisExam; delete from DifferentiationBasisLab;";
-            SQLiteCommand deleteCmd = new SQLiteCommand(sqlString, DatabaseHelper.recordDataConn);
-            string sqlString1 = "insert into Differentiation(id, caseID, result, basis, score, isRight) values(@id, 0, @result, @basis, @score, @isRight)";
-            string sqlString2 = "insert into DifferentiationResult(DifferentiationID, DifferentiationBaseID, DifferentiationType) values(@differentiationId, @differentiationBaseId, @differentiationType)";
-            string sqlString3 = "insert into DifferentiationBasisInterview(DifferentiationId, interviewId) values(@differentiationId, @interviewID)";
-            string sqlString4 = "insert into DifferentiationBasisExam(DifferentiationId, examId) values(@differentiationId, @examId)";
-            string sqlString5 = "insert into DifferentiationBasisLab(DifferentiationId, labId) values(@differentiationId, @labId)";
+            string deleteSql = "delete from Differentiation; delete from DifferentiationResult; delete from DifferentiationBasisInterview; delete from DifferentiationBasisExam; delete from DifferentiationBasisLab;";
+            SQLiteCommand deleteCmd = new SQLiteCommand(deleteSql, DatabaseHelper.recordDataConn);
+            string insertSql = "insert into Differentiation(id, caseID, result, basis, score, isRight) values(@id, 0, @result, @basis, @score, @isRight)";
+            string insertResultSql = "insert into DifferentiationResult(DifferentiationID, DifferentiationBaseID, DifferentiationType) values(@differentiationId, @differentiationBaseId, @differentiationType)";
+            string insertBasisInterviewSql = "insert into DifferentiationBasisInterview(DifferentiationId, interviewId) values(@differentiationId, @interviewID)";
+            string insertBasisExamSql = "insert into DifferentiationBasisExam(DifferentiationId, examId) values(@differentiationId, @examId)";
+            string insertBasisLabSql = "insert into DifferentiationBasisLab(DifferentiationId, labId) values(@differentiationId, @labId)";
 
-            SQLiteCommand cmd1 = new SQLiteCommand(sqlString1, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd2 = new SQLiteCommand(sqlString2, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd3 = new SQLiteCommand(sqlString3, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd4 = new SQLiteCommand(sqlString4, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd5 = new SQLiteCommand(sqlString5, DatabaseHelper.recordDataConn);
+            SQLiteCommand insertCmd = new SQLiteCommand(insertSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand insertResultCmd = new SQLiteCommand(insertResultSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand insertBasisInterviewCmd = new SQLiteCommand(insertBasisInterviewSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand insertBasisExamCmd = new SQLiteCommand(insertBasisExamSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand insertBasisLabCmd = new SQLiteCommand(insertBasisLabSql, DatabaseHelper.recordDataConn);
 
             DbTransaction trans = DatabaseHelper.recordDataConn.BeginTransaction();
 
@@ -336,12 +336,12 @@ namespace CaseRecord
                 foreach (DataRow item in choosedData.Rows)
                 {
                     // 公共依据
-                    cmd1.Parameters.Add("@id", DbType.Int32).Value = differentiationId;
-                    cmd1.Parameters.Add("@result", DbType.String).Value = Convert.ToString(item["result"]);
-                    cmd1.Parameters.Add("@basis", DbType.String).Value = Convert.ToString(item["basis"]);
-                    cmd1.Parameters.Add("@score", DbType.Int32).Value = Convert.ToInt32(item["score"]);
-                    cmd1.Parameters.Add("@isRight", DbType.Boolean).Value = Convert.ToBoolean(item["isRight"]);
-                    cmd1.ExecuteNonQuery();
+                    insertCmd.Parameters.Add("@id", DbType.Int32).Value = differentiationId;
+                    insertCmd.Parameters.Add("@result", DbType.String).Value = Convert.ToString(item["result"]);
+                    insertCmd.Parameters.Add("@basis", DbType.String).Value = Convert.ToString(item["basis"]);
+                    insertCmd.Parameters.Add("@score", DbType.Int32).Value = Convert.ToInt32(item["score"]);
+                    insertCmd.Parameters.Add("@isRight", DbType.Boolean).Value = Convert.ToBoolean(item["isRight"]);
+                    insertCmd.ExecuteNonQuery();
 
                     int dicIndex = Convert.ToInt32(item["dataIndex"]);
                     DifferentiationData dicData = differentiationDataDict[dicIndex];
@@ -349,47 +349,47 @@ namespace CaseRecord
                     // 按类型做区分
                     foreach (int majorItemID in dicData.majorList)
                     {
-                        cmd2.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd2.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = majorItemID;
-                        cmd2.Parameters.Add("@differentiationType", DbType.Int32).Value = 0;    // 0 表示是主要诊断
-                        cmd2.ExecuteNonQuery();
+                        insertResultCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertResultCmd.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = majorItemID;
+                        insertResultCmd.Parameters.Add("@differentiationType", DbType.Int32).Value = 0;    // 0 表示是主要诊断
+                        insertResultCmd.ExecuteNonQuery();
                     }
 
                     foreach (int minorItemID in dicData.minorList)
                     {
-                        cmd2.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd2.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = minorItemID;
-                        cmd2.Parameters.Add("@differentiationType", DbType.Int32).Value = 1;    // 1 表示是次要诊断
-                        cmd2.ExecuteNonQuery();
+                        insertResultCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertResultCmd.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = minorItemID;
+                        insertResultCmd.Parameters.Add("@differentiationType", DbType.Int32).Value = 1;    // 1 表示是次要诊断
+                        insertResultCmd.ExecuteNonQuery();
                     }
 
                     foreach (int complicationItemID in dicData.complicationList)
                     {
-                        cmd2.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd2.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = complicationItemID;
-                        cmd2.Parameters.Add("@differentiationType", DbType.Int32).Value = 2;    // 2 表示是并发症
-                        cmd2.ExecuteNonQuery();
+                        insertResultCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertResultCmd.Parameters.Add("@differentiationBaseId", DbType.Int32).Value = complicationItemID;
+                        insertResultCmd.Parameters.Add("@differentiationType", DbType.Int32).Value = 2;    // 2 表示是并发症
+                        insertResultCmd.ExecuteNonQuery();
                     }
 
                     foreach (int interviewID in dicData.basisInterviewList)
                     {
-                        cmd3.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd3.Parameters.Add("@interviewID", DbType.Int32).Value = interviewID;
-                        cmd3.ExecuteNonQuery();
+                        insertBasisInterviewCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertBasisInterviewCmd.Parameters.Add("@interviewID", DbType.Int32).Value = interviewID;
+                        insertBasisInterviewCmd.ExecuteNonQuery();
                     }
 
                     foreach (int examID in dicData.basisExamList)
                     {
-                        cmd4.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd4.Parameters.Add("@examId", DbType.Int32).Value = examID;
-                        cmd4.ExecuteNonQuery();
+                        insertBasisExamCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertBasisExamCmd.Parameters.Add("@examId", DbType.Int32).Value = examID;
+                        insertBasisExamCmd.ExecuteNonQuery();
                     }
 
                     foreach (int labID in dicData.basisLabList)
                     {
-                        cmd5.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
-                        cmd5.Parameters.Add("@labId", DbType.Int32).Value = labID;
-                        cmd5.ExecuteNonQuery();
+                        insertBasisLabCmd.Parameters.Add("@differentiationId", DbType.Int32).Value = differentiationId;
+                        insertBasisLabCmd.Parameters.Add("@labId", DbType.Int32).Value = labID;
+                        insertBasisLabCmd.ExecuteNonQuery();
                     }
 
                     ++differentiationId;
@@ -422,15 +422,15 @@ namespace CaseRecord
             string sqlString = "select id, result, basis, score, isRight from Differentiation";
             SQLiteCommand cmd = new SQLiteCommand(sqlString, DatabaseHelper.recordDataConn);
 
-            string sqlString1 = "select differentiationBaseID, differentiationType from DifferentiationResult where differentiationId = @differentiationID";
-            string sqlString2 = "select interviewID from DifferentiationBasisInterview where differentiationId = @differentiationID";
-            string sqlString3 = "select examID from DifferentiationBasisExam where differentiationId = @differentiationID";
-            string sqlString4 = "select labID from DifferentiationBasisLab where differentiationID = @differentiationID";
+            string resultSql = "select differentiationBaseID, differentiationType from DifferentiationResult where differentiationId = @differentiationID";
+            string basisInterviewSql = "select interviewID from DifferentiationBasisInterview where differentiationId = @differentiationID";
+            string basisExamSql = "select examID from DifferentiationBasisExam where differentiationId = @differentiationID";
+            string basisLabSql = "select labID from DifferentiationBasisLab where differentiationID = @differentiationID";
 
-            SQLiteCommand cmd1 = new SQLiteCommand(sqlString1, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd2 = new SQLiteCommand(sqlString2, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd3 = new SQLiteCommand(sqlString3, DatabaseHelper.recordDataConn);
-            SQLiteCommand cmd4 = new SQLiteCommand(sqlString4, DatabaseHelper.recordDataConn);
+            SQLiteCommand resultCmd = new SQLiteCommand(resultSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand basisInterviewCmd = new SQLiteCommand(basisInterviewSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand basisExamCmd = new SQLiteCommand(basisExamSql, DatabaseHelper.recordDataConn);
+            SQLiteCommand basisLabCmd = new SQLiteCommand(basisLabSql, DatabaseHelper.recordDataConn);
 
             try
             {
@@ -445,58 +445,58 @@ namespace CaseRecord
                     bool isRight = reader.GetBoolean(4);
                     choosedData.Rows.Add(result, basis, score, "删除", isRight, differentiationIndex);
 
-                    DifferentiationData dividData = new DifferentiationData();
+                    DifferentiationData differentiationData = new DifferentiationData();
 
-                    cmd1.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader subReader1 = cmd1.ExecuteReader();
-                    while (subReader1.Read())
+                    resultCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                    SQLiteDataReader resultReader = resultCmd.ExecuteReader();
+                    while (resultReader.Read())
                     {
-                        int itemID = subReader1.GetInt32(0);
-                        int itemType = subReader1.GetInt32(1);
+                        int itemID = resultReader.GetInt32(0);
+                        int itemType = resultReader.GetInt32(1);
 
                         if (itemType == 0)
                         {
-                            dividData.majorList.Add(itemID);
+                            differentiationData.majorList.Add(itemID);
                         }
                         else if (itemType == 1)
                         {
-                            dividData.minorList.Add(itemID);
+                            differentiationData.minorList.Add(itemID);
                         }
                         else if (itemType == 2)
                         {
-                            dividData.complicationList.Add(itemID);
+                            differentiationData.complicationList.Add(itemID);
                         }
                     }
-                    subReader1.Close();
+                    resultReader.Close();
 
-                    cmd2.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader subReader2 = cmd2.ExecuteReader();
-                    while (subReader2.Read())
+                    basisInterviewCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                    SQLiteDataReader basisInterviewReader = basisInterviewCmd.ExecuteReader();
+                    while (basisInterviewReader.Read())
                     {
-                        int interviewID = subReader2.GetInt32(0);
-                        dividData.basisInterviewList.Add(interviewID);
+                        int interviewID = basisInterviewReader.GetInt32(0);
+                        differentiationData.basisInterviewList.Add(interviewID);
                     }
-                    subReader2.Close();
+                    basisInterviewReader.Close();
 
-                    cmd3.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader subReader3 = cmd3.ExecuteReader();
-                    while (subReader3.Read())
+                    basisExamCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                    SQLiteDataReader basisExamReader = basisExamCmd.ExecuteReader();
+                    while (basisExamReader.Read())
                     {
-                        int examID = subReader3.GetInt32(0);
-                        dividData.basisExamList.Add(examID);
+                        int examID = basisExamReader.GetInt32(0);
+                        differentiationData.basisExamList.Add(examID);
                     }
-                    subReader3.Close();
+                    basisExamReader.Close();
 
-                    cmd4.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader subReader4 = cmd4.ExecuteReader();
-                    while (subReader4.Read())
+                    basisLabCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                    SQLiteDataReader basisLabReader = basisLabCmd.ExecuteReader();
+                    while (basisLabReader.Read())
                     {
-                        int labID = subReader4.GetInt32(0);
-                        dividData.basisLabList.Add(labID);
+                        int labID = basisLabReader.GetInt32(0);
+                        differentiationData.basisLabList.Add(labID);
                     }
-                    subReader4.Close();
+                    basisLabReader.Close();
 
-                    differentiationDataDict[differentiationIndex++] = dividData;
+                    differentiationDataDict[differentiationIndex++] = differentiationData;
                 }
                 reader.Close();
             }
@@ -668,14 +668,14 @@ namespace CaseRecord
         {
             checkedListBoxControl_result.UnCheckAll();
 
-            ArrayList[] listOne = new ArrayList[]
+            ArrayList[] arrList = new ArrayList[]
             {
                 currDifferentiationData.majorList,
                 currDifferentiationData.minorList,
                 currDifferentiationData.complicationList
             };
 
-            foreach (int itemID in listOne[radioGroup_type.SelectedIndex])
+            foreach (int itemID in arrList[radioGroup_type.SelectedIndex])
             {
                 for (int i = 0; i < checkedListBoxControl_result.ItemCount; ++i)
                 {
