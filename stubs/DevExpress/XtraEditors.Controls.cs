@@ -87,8 +87,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton this[int index] { get { return list[index]; } }
 
-        internal int Count { get { return list.Count; } }
-
         public void AddRange(EditorButton[] buttons)
         {
             foreach (EditorButton b in buttons)

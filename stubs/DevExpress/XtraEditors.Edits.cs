@@ -1,7 +1,7 @@
 // DevExpress 的替身（stand-in）：为 CaseRecord 项目编写，基于 WinForms，只含项目用到的成员。
 // 本文件：DevExpress.XtraEditors 的编辑器（BaseEdit、TextEdit、MemoEdit、ButtonEdit、LookUpEdit、CheckEdit、PictureEdit、
-// RadioGroup）及只在网格单元格里用的内部编辑器（下拉框、超链接、HTML 文字）。每个编辑器是一个容器控件，里面放 WinForms 的
-// TextBox / ComboBox / CheckBox / PictureBox / RadioButton / LinkLabel 做实际的事。
+// RadioGroup）及只在网格单元格里用的内部编辑器 ComboBoxEditor（下拉框）。每个编辑器是一个容器控件，里面放 WinForms 的
+// TextBox / ComboBox / CheckBox / PictureBox / RadioButton 做实际的事。
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -1,7 +1,7 @@
 // DevExpress 的替身（stand-in）：为 CaseRecord 项目编写，基于 WinForms，只含项目用到的成员。
 // 本文件：DevExpress.XtraEditors.Repository（各 RepositoryItem 及其集合）。
 //
-// 与第 2 部分（XtraGrid / XtraTreeList / MyXtraGrid）的约定：
+// 与 XtraGrid / XtraTreeList（及 src 的 MyXtraGrid）的约定：
 // - RepositoryItem : Component, ISupportInitialize；Name、AutoHeight、ReadOnly、Appearance，事件 Click、EditValueChanged。
 // - internal virtual BaseEdit CreateEditor()：新建一个单元格内的编辑器控件（TextEdit / MemoEdit / LookUpEdit / ButtonEdit，
 //   ComboBox 为内部编辑器类；链接、勾选框由网格自己处理，只读的 RichTextEdit 列不编辑），其 Properties 是本项设置的新副本（含事件处理器），
@@ -138,11 +138,6 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; OnChanged(); } }
         public AppearanceObject AppearanceReadOnly { get; private set; }
         public string NullValuePrompt { get; set; }
-
-        internal override BaseEdit CreateEditor()
-        {
-            return InPlace(new TextEdit());
-        }
 
         internal override void AssignCore(RepositoryItem src)
         {

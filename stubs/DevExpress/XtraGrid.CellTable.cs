@@ -415,14 +415,14 @@ namespace DevExpress.XtraGrid
                         return;
                     }
                 }
-                bool was = r == FocusIndex;
+                bool wasFocused = r == FocusIndex;
                 FocusCol = Cols[h.ColumnIndex];
                 SetFocus(r);
                 pressRow = r;
                 pressCol = h.ColumnIndex;
                 pressPoint = e.Location;
                 pressClicks = e.Clicks;
-                pressEdit = was && e.Clicks == 1;
+                pressEdit = wasFocused && e.Clicks == 1;
             }
             base.OnMouseDown(e);
         }

@@ -220,9 +220,9 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        bool CanDrop(IDataObject data, int row)
+        bool CanDrop(IDataObject dragged, int row)
         {
-            TreeListNode node = data.GetData(typeof(TreeListNode)) as TreeListNode;
+            TreeListNode node = dragged.GetData(typeof(TreeListNode)) as TreeListNode;
             if (!AllowDrop || node == null || row < 0 || row >= shown.Count)
             {
                 return false;
