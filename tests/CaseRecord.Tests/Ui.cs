@@ -284,8 +284,7 @@ namespace CaseRecord.Tests
             cells = grid as DataGridView ?? grid.Controls.OfType<DataGridView>().First();
             DataGridViewColumn column = cells.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption);
             Application.DoEvents();
-            Rectangle box = cells.GetCellDisplayRectangle(column.Index, row, false);
-            return box;
+            return cells.GetCellDisplayRectangle(column.Index, row, false);
         }
 
         static void Mouse(DataGridView cells, Point p, int clicks)
