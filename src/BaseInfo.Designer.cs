@@ -680,7 +680,7 @@ namespace CaseRecord
             this.linkLabel_addKeyword.TabIndex = 16;
             this.linkLabel_addKeyword.TabStop = true;
             this.linkLabel_addKeyword.Text = "点击添加关键词";
-            this.linkLabel_addKeyword.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabel_addKeyword.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_addKeyword_LinkClicked);
             // 
             // memoEdit_keyIssue
             // 

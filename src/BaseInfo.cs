@@ -612,7 +612,7 @@ namespace CaseRecord
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabel_addKeyword_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             addKeyword();
         }
@@ -633,8 +633,8 @@ namespace CaseRecord
             new_button.Size = new System.Drawing.Size(100, 20);
             new_button.Leave += new System.EventHandler(this.buttonEdit_keyword_Leave);
             new_button.Properties.Buttons[0].Visible = false;
-            new_button.MouseEnter += new System.EventHandler(this.button1_MouseEnter);
-            new_button.MouseLeave += new System.EventHandler(this.button1_MouseLeave);
+            new_button.MouseEnter += new System.EventHandler(this.buttonEdit_keyword_MouseEnter);
+            new_button.MouseLeave += new System.EventHandler(this.buttonEdit_keyword_MouseLeave);
             new_button.KeyDown += new KeyEventHandler(buttonEdit_keyword_KeyDown);
             this.groupBox_caseInfo.Controls.Add(new_button);
             keywordsButtonList.Add(new_button);
@@ -686,7 +686,7 @@ namespace CaseRecord
             linkLabel_addKeyword.Visible = true;
         }
 
-        private void button1_MouseLeave(object sender, EventArgs e)
+        private void buttonEdit_keyword_MouseLeave(object sender, EventArgs e)
         {
             ButtonEdit _buttonEdit = sender as ButtonEdit;
             if (_buttonEdit != null)
@@ -695,7 +695,7 @@ namespace CaseRecord
             }
         }
 
-        private void button1_MouseEnter(object sender, EventArgs e)
+        private void buttonEdit_keyword_MouseEnter(object sender, EventArgs e)
         {
             ButtonEdit _buttonEdit = sender as ButtonEdit;
             if (_buttonEdit != null && !_buttonEdit.IsEditorActive)
