@@ -62,7 +62,7 @@ namespace CaseRecord
             // 
             this.repositoryItemHyperLinkEdit_del.AutoHeight = false;
             this.repositoryItemHyperLinkEdit_del.Name = "repositoryItemHyperLinkEdit_del";
-            this.repositoryItemHyperLinkEdit_del.Click += new System.EventHandler(this.repositoryItemHyperLinkEdit1_Click);
+            this.repositoryItemHyperLinkEdit_del.Click += new System.EventHandler(this.repositoryItemHyperLinkEdit_del_Click);
             // 
             // button_add
             // 

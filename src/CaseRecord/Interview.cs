@@ -28,8 +28,8 @@ namespace CaseRecord
 
             choosedData = new DataTable();
             choosedData.Columns.Add("id", typeof(int));
-            choosedData.Columns.Add("question", System.Type.GetType("System.String"));
-            choosedData.Columns.Add("answer", System.Type.GetType("System.String"));
+            choosedData.Columns.Add("question", typeof(string));
+            choosedData.Columns.Add("answer", typeof(string));
             choosedData.Columns.Add("score", typeof(int));
             choosedData.Columns.Add("del", typeof(string));
             choosedData.Columns.Add("parentID", typeof(int));
@@ -89,7 +89,7 @@ namespace CaseRecord
                 // 先查找是否已经添加过此问题
                 foreach (DataRow row in choosedData.Rows)
                 {
-                    if (Convert.ToString(row[1]) == question)
+                    if (Convert.ToString(row["question"]) == question)
                     {
                         repeat = true;
                         if (MessageBox.Show(Properties.Resources.Info_OverwriteInterview, Properties.Resources.InfoTitle, MessageBoxButtons.OKCancel) != DialogResult.OK)
@@ -136,7 +136,7 @@ namespace CaseRecord
         /**
          * 删除问题
          */
-        private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
+        private void repositoryItemHyperLinkEdit_del_Click(object sender, EventArgs e)
         {
             TreeListNode currFocus = treeList_choosed.FocusedNode;
             ArrayList ids = new ArrayList();
@@ -274,9 +274,9 @@ namespace CaseRecord
             return 0;
         }
 
-        public delegate bool IterviewUsed(ArrayList deliterviewID);
-        public IterviewUsed checkDelFromDiff;
-        public IterviewUsed checkDelFromDiag;
+        public delegate bool InterviewUsed(ArrayList delInterviewIds);
+        public InterviewUsed checkDelFromDiff;
+        public InterviewUsed checkDelFromDiag;
 
         /**
          * 读文件更新界面信息
