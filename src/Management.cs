@@ -824,7 +824,7 @@ namespace CaseRecord
                     cmd.Parameters.Add("@managementType", DbType.String).Value = Convert.ToString(row["managementType"]);
                     cmd.Parameters.Add("@management", DbType.String).Value = Convert.ToString(row["method"]);
                     cmd.Parameters.Add("@score", DbType.Int32).Value = Convert.ToInt32(row["score"]);
-                    cmd.Parameters.Add("@isRight", DbType.Boolean).Value = Convert.ToBoolean(row["isRIght"]);
+                    cmd.Parameters.Add("@isRight", DbType.Boolean).Value = Convert.ToBoolean(row["isRight"]);
                     cmd.ExecuteNonQuery();
                 }
                 txn.Commit();
@@ -1162,7 +1162,6 @@ namespace CaseRecord
             this.textEdit_dose5.Visible = true;
             this.textEdit_dose3.Visible = true;
             this.textEdit_dose6.Visible = true;
-            this.textEdit_dose1.Visible = true;
             this.groupBox_usage.Visible = true;
             this.groupBox_dose.Visible = true;
             this.memoEdit_handle.Visible = false;
@@ -1272,12 +1271,12 @@ namespace CaseRecord
             this.currRow = selectedRows[0];
 
             string medicationClass = Convert.ToString(this.gridView_medication.GetRowCellValue(this.currRow, "medicationClass"));
-            int medicationCata2 = getCata1IdByCata2Name(medicationClass);
-            this.listBoxControl_cata1.SelectedValue = medicationCata2;
-            SetMedicationCata2List(medicationCata2);
-            int medicationName = getCata2IdByName(medicationClass);
-            this.listBoxControl_cata2.SelectedValue = medicationName;
-            SetMedicationNameCombo(medicationName);
+            int medicationCata1 = getCata1IdByCata2Name(medicationClass);
+            this.listBoxControl_cata1.SelectedValue = medicationCata1;
+            SetMedicationCata2List(medicationCata1);
+            int medicationCata2 = getCata2IdByName(medicationClass);
+            this.listBoxControl_cata2.SelectedValue = medicationCata2;
+            SetMedicationNameCombo(medicationCata2);
             int medicationId = Convert.ToInt32(this.gridView_medication.GetRowCellValue(this.currRow, "medicationId"));
             this.comboBox_medication_name.SelectedValue = medicationId;
             string[] usageArray = new string[6];
