@@ -178,8 +178,9 @@ namespace CaseRecord
             {
                 fileName = dlg.FileName;
                 fullName = Path.GetFullPath(fileName);
-                dlg.OpenFile().Close();
-                dlg.OpenFile().Flush();
+                Stream stream = dlg.OpenFile();
+                stream.Flush();
+                stream.Close();
             }
             if (fullName == "")
             {
@@ -192,7 +193,13 @@ namespace CaseRecord
                 MessageBox.Show(Resources.Info_PicTooLarge, Resources.InfoTitle);
                 return;
             }
-            this.pictureEdit_pic.Image = Image.FromFile(fullName);
+            // 从内存流读图片，不锁定文件；图像显示期间还要读这个流，不能关闭
+            Image oldImage = this.pictureEdit_pic.Image;
+            this.pictureEdit_pic.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fullName)));
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
             this.headImageChanged = true;
         }
 
@@ -651,7 +658,7 @@ namespace CaseRecord
         {
             ButtonEdit _buttonEdit = sender as ButtonEdit;
             this.groupBox_caseInfo.Controls.Remove(_buttonEdit);
-            int tag = (int)e.Button.Tag;
+            int tag = keywordsButtonList.IndexOf(_buttonEdit);
             for (int i = tag; i < keywordsButtonList.Count; i++)
             {
                 ButtonEdit be = keywordsButtonList[i];
