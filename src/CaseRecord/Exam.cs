@@ -400,6 +400,7 @@ namespace CaseRecord
             //检查该检查项是否有子检查项
             sql = "select EI_check_subItem, EI_regular_result from ExamItem where EI_id = " + Convert.ToString(examItemId);
             cmd.CommandText = sql;
+            regularResult = "";
             try
             {
                 SQLiteDataReader reader = cmd.ExecuteReader();
@@ -811,7 +812,8 @@ namespace CaseRecord
                             image = new byte[stream.Length];   //stream.Length流的大小                         
                             stream.Position = 0;
                             stream.Read(image, 0, image.Length); //将流中的数据读入到字节数组中
-                            stream.Close();                           
+                            stream.Close();
+                            img.Dispose();
                         }
 
                         byte[] vdoBytes = null;
@@ -1058,8 +1060,9 @@ namespace CaseRecord
             {
                 fileName = addPicture.FileName;
                 strLocation = Path.GetFullPath(fileName);
-                addPicture.OpenFile().Close();
-                addPicture.OpenFile().Flush();
+                Stream stream = addPicture.OpenFile();
+                stream.Flush();
+                stream.Close();
             }
             return strLocation;
         }
@@ -1379,8 +1382,9 @@ namespace CaseRecord
             {
                 fileName = addVideo.FileName;
                 strLocation = Path.GetFullPath(fileName);
-                addVideo.OpenFile().Close();
-                addVideo.OpenFile().Flush();
+                Stream stream = addVideo.OpenFile();
+                stream.Flush();
+                stream.Close();
             }
             return strLocation;
         }
