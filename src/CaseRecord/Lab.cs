@@ -558,6 +558,7 @@ namespace CaseRecord
                             ms.Position = 0;
                             ms.Read(picByte, 0, picByte.Length);
                             ms.Close();
+                            image.Dispose();
                         }
                         
                         // video
@@ -805,8 +806,9 @@ namespace CaseRecord
                 //获取文件绝对路径
                 fullFileName = Path.GetFullPath(fileName);
                 //关闭流
-                ofd.OpenFile().Close();
-                ofd.OpenFile().Flush();
+                Stream stream = ofd.OpenFile();
+                stream.Flush();
+                stream.Close();
             }
             return fullFileName;
         }
@@ -853,8 +855,9 @@ namespace CaseRecord
                 //获取文件绝对路径
                 fullFileName = Path.GetFullPath(fileName);
                 //关闭流
-                ofd.OpenFile().Close();
-                ofd.OpenFile().Flush();
+                Stream stream = ofd.OpenFile();
+                stream.Flush();
+                stream.Close();
             }
             return fullFileName;
         }
