@@ -384,75 +384,78 @@ namespace CaseRecord
             SQLiteCommand basisLabCmd = new SQLiteCommand(basisLabSql, DatabaseHelper.recordDataConn);           
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-
-                while(reader.Read())
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
-                    int id = reader.GetInt32(0);
-                    string result = reader.GetString(1);
-                    string basis = reader.GetString(2);
-                    int score = reader.GetInt32(3);
-                    bool isRight = reader.GetBoolean(4);
-
-                    choosedData.Rows.Add(result, basis, score, "删除", isRight, diagnoseIndex);
-
-                    DiagnoseData tmpData = new DiagnoseData();
-
-                    //从DiagnoseResult依据DiagnoseID查找
-                    diagnoseResultCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
-                    SQLiteDataReader diagnoseResultReader = diagnoseResultCmd.ExecuteReader();
-                    while (diagnoseResultReader.Read())
+                    while(reader.Read())
                     {
-                        int diagnoseId = diagnoseResultReader.GetInt32(0);
-                        int diagnoseType = diagnoseResultReader.GetInt32(1);
-                        if (diagnoseType == 0)
+                        int id = reader.GetInt32(0);
+                        string result = reader.GetString(1);
+                        string basis = reader.GetString(2);
+                        int score = reader.GetInt32(3);
+                        bool isRight = reader.GetBoolean(4);
+
+                        choosedData.Rows.Add(result, basis, score, "删除", isRight, diagnoseIndex);
+
+                        DiagnoseData tmpData = new DiagnoseData();
+
+                        //从DiagnoseResult依据DiagnoseID查找
+                        diagnoseResultCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
+                        using (SQLiteDataReader diagnoseResultReader = diagnoseResultCmd.ExecuteReader())
                         {
-                            tmpData.majorList.Add(diagnoseId);
+                            while (diagnoseResultReader.Read())
+                            {
+                                int diagnoseId = diagnoseResultReader.GetInt32(0);
+                                int diagnoseType = diagnoseResultReader.GetInt32(1);
+                                if (diagnoseType == 0)
+                                {
+                                    tmpData.majorList.Add(diagnoseId);
+                                }
+                                else if (diagnoseType == 1)
+                                {
+                                    tmpData.minorList.Add(diagnoseId);
+                                }
+                                else if (diagnoseType == 2)
+                                {
+                                    tmpData.complicationList.Add(diagnoseId);
+                                }
+                            }
                         }
-                        else if (diagnoseType == 1)
+
+                        //从DiagnoseBasisInterview依据DiagnoseID查找
+                        basisInterviewCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
+                        using (SQLiteDataReader basisInterviewReader = basisInterviewCmd.ExecuteReader())
                         {
-                            tmpData.minorList.Add(diagnoseId);
+                            while(basisInterviewReader.Read())
+                            {
+                                int interviewId = basisInterviewReader.GetInt32(0);
+                                tmpData.basisInterviewList.Add(interviewId);
+                            }
                         }
-                        else if (diagnoseType == 2)
+
+                        //从DiagnoseBasisExam依据DiagnoseID查找
+                        basisExamCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
+                        using (SQLiteDataReader basisExamReader = basisExamCmd.ExecuteReader())
                         {
-                            tmpData.complicationList.Add(diagnoseId);
+                            while (basisExamReader.Read())
+                            {
+                                int examId = basisExamReader.GetInt32(0);
+                                tmpData.basisExamList.Add(examId);
+                            }
                         }
-                    }
-                    diagnoseResultReader.Close();
 
-                    //从DiagnoseBasisInterview依据DiagnoseID查找
-                    basisInterviewCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
-                    SQLiteDataReader basisInterviewReader = basisInterviewCmd.ExecuteReader();
-                    while(basisInterviewReader.Read())
-                    {
-                        int interviewId = basisInterviewReader.GetInt32(0);
-                        tmpData.basisInterviewList.Add(interviewId);
+                        //从DiagnoseBasisLab依据DiagnoseID查找
+                        basisLabCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
+                        using (SQLiteDataReader basisLabReader = basisLabCmd.ExecuteReader())
+                        {
+                            while (basisLabReader.Read())
+                            {
+                                int labId = basisLabReader.GetInt32(0);
+                                tmpData.basisLabList.Add(labId);
+                            }
+                        }
+                        diagnoseDataDict[diagnoseIndex++] = tmpData;
                     }
-                    basisInterviewReader.Close();
-
-                    //从DiagnoseBasisExam依据DiagnoseID查找
-                    basisExamCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
-                    SQLiteDataReader basisExamReader = basisExamCmd.ExecuteReader();
-                    while (basisExamReader.Read())
-                    {
-                        int examId = basisExamReader.GetInt32(0);
-                        tmpData.basisExamList.Add(examId);
-                    }
-                    basisExamReader.Close();
-
-                    //从DiagnoseBasisLab依据DiagnoseID查找
-                    basisLabCmd.Parameters.Add("@diagnoseID", DbType.Int32).Value = id;
-                    SQLiteDataReader basisLabReader = basisLabCmd.ExecuteReader();
-                    while (basisLabReader.Read())
-                    {
-                        int labId = basisLabReader.GetInt32(0);
-                        tmpData.basisLabList.Add(labId);
-                    }
-                    basisLabReader.Close();
-                    diagnoseDataDict[diagnoseIndex++] = tmpData;
                 }
-
-                reader.Close();
             }
             catch (Exception ex)
             {
@@ -672,7 +675,7 @@ namespace CaseRecord
             try
             {
                 cmd.Parameters.Add("@itemId", DbType.Int32).Value = itemId;
-                examId = Convert.ToInt32(cmd.ExecuteScalar());
+                examId = Convert.ToInt32(cmd.ExecuteScalar() ?? -1);
             }
             catch (Exception ex)
             {
@@ -710,7 +713,7 @@ namespace CaseRecord
             try
             {
                 cmd.Parameters.Add("@itemId", DbType.Int32).Value = itemId;
-                labId = Convert.ToInt32(cmd.ExecuteScalar());
+                labId = Convert.ToInt32(cmd.ExecuteScalar() ?? -1);
             }
             catch (Exception ex)
             {

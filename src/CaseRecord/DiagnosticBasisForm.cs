@@ -183,19 +183,20 @@ namespace CaseRecord
             SQLiteCommand cmd = new SQLiteCommand( comStr, DatabaseHelper.recordDataConn );
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                while ( reader.Read() )
+                using ( SQLiteDataReader reader = cmd.ExecuteReader() )
                 {
-                    int id = reader.GetInt32( 0 );
-                    string question = reader.GetString( 1 );
-                    string answer = reader.GetString( 2 );
-                    // add to the table
-                    if ( basisIdSet[ 0 ].Contains( id ) )
-                        interviewData.Rows.Add( question, answer, id, true );
-                    else
-                        interviewData.Rows.Add( question, answer, id, false );
+                    while ( reader.Read() )
+                    {
+                        int id = reader.GetInt32( 0 );
+                        string question = reader.GetString( 1 );
+                        string answer = reader.GetString( 2 );
+                        // add to the table
+                        if ( basisIdSet[ 0 ].Contains( id ) )
+                            interviewData.Rows.Add( question, answer, id, true );
+                        else
+                            interviewData.Rows.Add( question, answer, id, false );
+                    }
                 }
-                reader.Close();
             }
             catch ( Exception ex )
             {
@@ -211,37 +212,38 @@ namespace CaseRecord
             SQLiteCommand cmd = new SQLiteCommand( comStr, DatabaseHelper.recordDataConn );
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                while ( reader.Read() )
+                using ( SQLiteDataReader reader = cmd.ExecuteReader() )
                 {
-                    int id = reader.GetInt32( 0 );
-                    string itemName = reader.GetString( 1 );
-                    string result = reader.GetString( 2 );
-                    // generate the result string
-                    string[] strs = result.Split( '$' );
-                    string resultStr = "";
+                    while ( reader.Read() )
                     {
-                        string tmpStr;
-                        int i;
-                        int j = strs.Length;
-                        for ( i = 0; i < j; i = i + 5 )
+                        int id = reader.GetInt32( 0 );
+                        string itemName = reader.GetString( 1 );
+                        string result = reader.GetString( 2 );
+                        // generate the result string
+                        string[] strs = result.Split( '$' );
+                        string resultStr = "";
                         {
-                            tmpStr = strs[ i + 1 ];
-                            resultStr += tmpStr;
-                            resultStr += ( tmpStr == "" ) ? "" : "：";
-                            resultStr += strs[ i + 2 ] + strs[ i + 3 ] + strs[ i + 4 ];
-                            if ( i < j - 5 )
-                                resultStr += "\n";
+                            string tmpStr;
+                            int i;
+                            int j = strs.Length;
+                            for ( i = 0; i < j; i = i + 5 )
+                            {
+                                tmpStr = strs[ i + 1 ];
+                                resultStr += tmpStr;
+                                resultStr += ( tmpStr == "" ) ? "" : "：";
+                                resultStr += strs[ i + 2 ] + strs[ i + 3 ] + strs[ i + 4 ];
+                                if ( i < j - 5 )
+                                    resultStr += "\n";
+                            }
                         }
-                    }
 
-                    // check if it is basis
-                    if ( basisIdSet[ 1 ].Contains( id ) )
-                        examData.Rows.Add( itemName, resultStr, id, true );
-                    else
-                        examData.Rows.Add( itemName, resultStr, id, false );
+                        // check if it is basis
+                        if ( basisIdSet[ 1 ].Contains( id ) )
+                            examData.Rows.Add( itemName, resultStr, id, true );
+                        else
+                            examData.Rows.Add( itemName, resultStr, id, false );
+                    }
                 }
-                reader.Close();
             }
             catch ( Exception ex )
             {
@@ -257,19 +259,20 @@ namespace CaseRecord
             SQLiteCommand cmd = new SQLiteCommand( comStr, DatabaseHelper.recordDataConn );
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                while ( reader.Read() )
+                using ( SQLiteDataReader reader = cmd.ExecuteReader() )
                 {
-                    int id = reader.GetInt32( 0 );
-                    string itemName = reader.GetString( 1 );
-                    string result = reader.GetString( 2 );
-                    // check if it is basis
-                    if ( basisIdSet[ 2 ].Contains( id ) )
-                        labData.Rows.Add( itemName, result, id, true );
-                    else
-                        labData.Rows.Add( itemName, result, id, false );
+                    while ( reader.Read() )
+                    {
+                        int id = reader.GetInt32( 0 );
+                        string itemName = reader.GetString( 1 );
+                        string result = reader.GetString( 2 );
+                        // check if it is basis
+                        if ( basisIdSet[ 2 ].Contains( id ) )
+                            labData.Rows.Add( itemName, result, id, true );
+                        else
+                            labData.Rows.Add( itemName, result, id, false );
+                    }
                 }
-                reader.Close();
             }
             catch ( Exception ex )
             {

@@ -434,71 +434,75 @@ namespace CaseRecord
 
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-
-                while (reader.Read())
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
-                    int differentiationID = reader.GetInt32(0);
-                    string result = reader.GetString(1);
-                    string basis = reader.GetString(2);
-                    int score = reader.GetInt32(3);
-                    bool isRight = reader.GetBoolean(4);
-                    choosedData.Rows.Add(result, basis, score, "删除", isRight, differentiationIndex);
-
-                    DifferentiationData differentiationData = new DifferentiationData();
-
-                    resultCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader resultReader = resultCmd.ExecuteReader();
-                    while (resultReader.Read())
+                    while (reader.Read())
                     {
-                        int itemID = resultReader.GetInt32(0);
-                        int itemType = resultReader.GetInt32(1);
+                        int differentiationID = reader.GetInt32(0);
+                        string result = reader.GetString(1);
+                        string basis = reader.GetString(2);
+                        int score = reader.GetInt32(3);
+                        bool isRight = reader.GetBoolean(4);
+                        choosedData.Rows.Add(result, basis, score, "删除", isRight, differentiationIndex);
 
-                        if (itemType == 0)
+                        DifferentiationData differentiationData = new DifferentiationData();
+
+                        resultCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                        using (SQLiteDataReader resultReader = resultCmd.ExecuteReader())
                         {
-                            differentiationData.majorList.Add(itemID);
+                            while (resultReader.Read())
+                            {
+                                int itemID = resultReader.GetInt32(0);
+                                int itemType = resultReader.GetInt32(1);
+
+                                if (itemType == 0)
+                                {
+                                    differentiationData.majorList.Add(itemID);
+                                }
+                                else if (itemType == 1)
+                                {
+                                    differentiationData.minorList.Add(itemID);
+                                }
+                                else if (itemType == 2)
+                                {
+                                    differentiationData.complicationList.Add(itemID);
+                                }
+                            }
                         }
-                        else if (itemType == 1)
+
+                        basisInterviewCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                        using (SQLiteDataReader basisInterviewReader = basisInterviewCmd.ExecuteReader())
                         {
-                            differentiationData.minorList.Add(itemID);
+                            while (basisInterviewReader.Read())
+                            {
+                                int interviewID = basisInterviewReader.GetInt32(0);
+                                differentiationData.basisInterviewList.Add(interviewID);
+                            }
                         }
-                        else if (itemType == 2)
+
+                        basisExamCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                        using (SQLiteDataReader basisExamReader = basisExamCmd.ExecuteReader())
                         {
-                            differentiationData.complicationList.Add(itemID);
+                            while (basisExamReader.Read())
+                            {
+                                int examID = basisExamReader.GetInt32(0);
+                                differentiationData.basisExamList.Add(examID);
+                            }
                         }
-                    }
-                    resultReader.Close();
 
-                    basisInterviewCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader basisInterviewReader = basisInterviewCmd.ExecuteReader();
-                    while (basisInterviewReader.Read())
-                    {
-                        int interviewID = basisInterviewReader.GetInt32(0);
-                        differentiationData.basisInterviewList.Add(interviewID);
-                    }
-                    basisInterviewReader.Close();
+                        basisLabCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
+                        using (SQLiteDataReader basisLabReader = basisLabCmd.ExecuteReader())
+                        {
+                            while (basisLabReader.Read())
+                            {
+                                int labID = basisLabReader.GetInt32(0);
+                                differentiationData.basisLabList.Add(labID);
+                            }
+                        }
 
-                    basisExamCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader basisExamReader = basisExamCmd.ExecuteReader();
-                    while (basisExamReader.Read())
-                    {
-                        int examID = basisExamReader.GetInt32(0);
-                        differentiationData.basisExamList.Add(examID);
+                        differentiationDataDict[differentiationIndex++] = differentiationData;
                     }
-                    basisExamReader.Close();
-
-                    basisLabCmd.Parameters.Add("@differentiationID", DbType.Int32).Value = differentiationID;
-                    SQLiteDataReader basisLabReader = basisLabCmd.ExecuteReader();
-                    while (basisLabReader.Read())
-                    {
-                        int labID = basisLabReader.GetInt32(0);
-                        differentiationData.basisLabList.Add(labID);
-                    }
-                    basisLabReader.Close();
-
-                    differentiationDataDict[differentiationIndex++] = differentiationData;
                 }
-                reader.Close();
             }
             catch (Exception ex)
             {
@@ -745,7 +749,7 @@ namespace CaseRecord
             try
             {
                 cmd.Parameters.Add("@itemId", DbType.Int32).Value = itemId;
-                id = Convert.ToInt32(cmd.ExecuteScalar());
+                id = Convert.ToInt32(cmd.ExecuteScalar() ?? -1);
             }
             catch (Exception ex)
             {
@@ -785,7 +789,7 @@ namespace CaseRecord
             try
             {
                 cmd.Parameters.Add("@itemId", DbType.Int32).Value = itemId;
-                id = Convert.ToInt32(cmd.ExecuteScalar());
+                id = Convert.ToInt32(cmd.ExecuteScalar() ?? -1);
             }
             catch (Exception ex)
             {
