@@ -10,12 +10,13 @@ namespace CaseRecord
 {
     /// <summary>
     /// 播放体格检查、辅助检查的视频。
-    /// 本机没有视频播放控件：视频写入临时文件后交给系统默认的播放程序播放（Windows 上用 Process.Start，Linux 上用 xdg-open）。
+    /// 本机没有视频播放控件：视频写入临时文件后交给系统默认的播放程序播放（Windows 上用 Process.Start，Linux 上用 xdg-open），窗口关闭时删除临时文件。
     /// </summary>
     public class showVideo : Form
     {
         private Label label_file;
         private string videoFile;
+        private bool videoFileIsTemp;
 
         public showVideo()
         {
@@ -48,6 +49,7 @@ namespace CaseRecord
                         reader.Read();
                         videoFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + reader.GetString(0));
                         File.WriteAllBytes(videoFile, (byte[])reader[1]);
+                        videoFileIsTemp = true;
                     }
                     finally
                     {
@@ -87,6 +89,22 @@ namespace CaseRecord
             {
                 MessageBox.Show(Resources.Err_LoadVideo, Resources.ErrTitle);
                 LogHelper.Error(Resources.Err_LoadVideo, ex);
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (videoFileIsTemp)
+            {
+                try
+                {
+                    File.Delete(videoFile);
+                }
+                catch (IOException)
+                {
+                    // 播放程序还占用着文件（Windows），留下它
+                }
             }
         }
     }

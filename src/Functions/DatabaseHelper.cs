@@ -64,12 +64,13 @@ namespace CaseRecord
             SQLiteCommand cmd = new SQLiteCommand(sql, DatabaseHelper.baseDataConn);
             try
             {
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                if (reader.Read())
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
-                    recStr = reader.GetString(0);
+                    if (reader.Read())
+                    {
+                        recStr = reader.GetString(0);
+                    }
                 }
-                reader.Close();
             }
             catch(Exception ex)
             {

@@ -54,12 +54,14 @@ namespace CaseRecord.Tests
                 Control grid = AddSaveAndReopen(form, "辅助检查看视频", "视频", video);
                 File.Delete(video);
                 string temp = null;
+                byte[] played = null;
                 // 交给系统的播放程序（xdg-open）不能失败：提示 Err_LoadVideo 时测试失败（先回答它，免得测试卡住）
                 Action<Form> answer = f =>
                 {
                     if (f is showVideo)
                     {
                         temp = Ui.Find<Label>(f, "label_file").Text.Split('\n').Last();
+                        played = File.ReadAllBytes(temp);
                         f.Close();
                     }
                     else
@@ -69,7 +71,7 @@ namespace CaseRecord.Tests
                 };
                 Assert.Equal(new[] { "showVideo" }, Ui.Dialogs(() => Ui.ClickCell(grid, 0, "视频"), answer, answer));
                 Assert.EndsWith(".flv", temp);
-                Assert.Equal(bytes, File.ReadAllBytes(temp));
+                Assert.Equal(bytes, played);
             });
         }
     }
