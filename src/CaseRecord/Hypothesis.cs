@@ -244,11 +244,6 @@ namespace CaseRecord
 
         private void button_ok_Click(object sender, EventArgs e)
         {
-            // 清空原有拟诊信息
-            String sql_delete = "delete from hypothesis;delete from hypothesisConclusion;";
-            SQLiteCommand command = new SQLiteCommand(sql_delete, DatabaseHelper.recordDataConn);
-            command.ExecuteNonQuery();
-
             if (Save() == 0)
             {
                 MessageBox.Show("已保存当前页面信息");
@@ -274,6 +269,11 @@ namespace CaseRecord
             System.Data.Common.DbTransaction trans = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
+                // 清空原有拟诊信息
+                String sql_delete = "delete from hypothesis;delete from hypothesisConclusion;";
+                SQLiteCommand command = new SQLiteCommand(sql_delete, DatabaseHelper.recordDataConn);
+                command.ExecuteNonQuery();
+
                 foreach (DataRow row in choosedData.Rows)
                 {
                     int resultID = Convert.ToInt32(row["resultId"]);
