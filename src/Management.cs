@@ -423,7 +423,10 @@ namespace CaseRecord
                 this.comboBox_medication_name.ValueMember = "MC_id";
                 this.comboBox_medication_name.DisplayMember = "MC_name";
                 this.comboBox_medication_name.DataSource = dataTable;
-                this.comboBox_medication_name.SelectedIndex = 0;
+                if (dataTable.Rows.Count > 0)
+                {
+                    this.comboBox_medication_name.SelectedIndex = 0;
+                }
             }
             catch (Exception e)
             {
@@ -808,15 +811,15 @@ namespace CaseRecord
             #region 添加处置方式，操作必需一次执行成功
             string commandStr = "delete from management";
             SQLiteCommand cmd = new SQLiteCommand(commandStr, DatabaseHelper.recordDataConn);            
-            // 先删除
-            cmd.ExecuteNonQuery();
-
-            // 在增加
-            commandStr = "insert into Management(caseID, cataId, managementType, management, score, isRight ) values(0, @cataId, @managementType, @management, @score, @isRight)";
-            cmd.CommandText = commandStr;
             SQLiteTransaction txn = DatabaseHelper.recordDataConn.BeginTransaction();
             try
             {
+                // 先删除
+                cmd.ExecuteNonQuery();
+
+                // 在增加
+                commandStr = "insert into Management(caseID, cataId, managementType, management, score, isRight ) values(0, @cataId, @managementType, @management, @score, @isRight)";
+                cmd.CommandText = commandStr;
                 foreach (DataRow row in choosedManagementData.Rows)
                 {
                     cmd.Parameters.Clear();
